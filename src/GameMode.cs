@@ -1,0 +1,77 @@
+using UnityEngine;
+
+public class GameMode : MonoBehaviour {
+	public GameObject menu;
+	public GameObject mode;
+	public GameObject cam;
+	public GameObject Levels;
+	public GameObject environment;
+	public float timer;
+	public bool isTimer = false;
+
+	public float timer1;
+	public bool isTimer1 = false;
+
+	public float timer2;
+	public bool isTimer2 = false;
+
+
+	/// <summary>
+	/// Carrer sets this to 1 and EndLess sets it to 2. It is static, so it outlives this object.
+	/// </summary>
+	public static int modessssss;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	public void back(){
+		isTimer = true;
+		// These panels swap half a second after the click, while Carrer and EndLess swap at once.
+		Invoke ("BackInvoker", 0.5f);
+		GetComponent<AudioSource> ().Play ();
+
+	}
+
+	public void BackInvoker()
+	{
+		mode.SetActive (false);
+		menu.SetActive (true);
+		environment.SetActive (false);
+		// Back on the main menu the banner moves to the top left, while the other screens use the
+		// bottom right.
+		AdsManager.Instance.ShowBannerAtTopLeft ();
+	}
+
+
+
+	public void Carrer()
+	{
+		modessssss = 1;
+		modessssss = 1;
+		Levels.SetActive (true);
+		mode.SetActive (false);
+		GetComponent<AudioSource> ().Play ();
+		AdsManager.Instance.ShowBannerAtBottomRight ();
+
+	}
+
+	public void EndLess(){
+		modessssss = 2;
+		environment.SetActive (true);
+		modessssss = 2;
+		mode.SetActive (false);
+		GetComponent<AudioSource> ().Play ();
+		AdsManager.Instance.ShowBannerAtBottomRight ();
+	}
+
+
+
+
+
+	// Update is called once per frame
+	void Update () {
+
+	}
+}

@@ -1,0 +1,176 @@
+using UnityEngine;
+
+// This script drives a traffic pickup forward, changes its lane on timers and stops it in front of the player.
+public class TrafficDrivepickUp : MonoBehaviour
+{
+    public GameObject[] tyres;
+    public bool isCrashed;
+    public Rigidbody rb;
+    /// <summary>
+    /// Lane state: 0 moves right, 1 moves left, 5 holds while timerrr counts down, 4 holds while
+    /// timerrr1 counts down.
+    /// </summary>
+    public int changeLanes;
+    public float timerrr;
+    public float timerrr1;
+    public GameObject RaycastShooter;
+    public bool iswayclear;
+    public GameObject leftLight;
+    public AudioClip impact;
+    public GameObject RightLight;
+    // Use this for initialization
+    void Start()
+    {
+        isCrashed = false;
+        tyres[0].gameObject.transform.Rotate(0, 0, 0);
+        tyres[1].gameObject.transform.Rotate(0, 0, 0);
+        tyres[2].gameObject.transform.Rotate(0, 0, 0);
+        iswayclear = true;
+        tyres[3].gameObject.transform.Rotate(0, 0, 0);
+        leftLight.SetActive(false);
+        RightLight.SetActive(false);
+    }
+
+    void OnTriggerEnter(Collider col)
+    {
+        if (col.gameObject.tag == "BackCollider")
+        {
+            // A pickup that passes behind is removed after a short delay; touching other traffic
+            // removes it at once.
+            Destroy(this.gameObject, 0.3f);
+        }
+        if (col.gameObject.tag == "Traffic")
+        {
+            Destroy(this.gameObject, 0f);
+        }
+    }
+    void Update()
+    {
+        // Update runs after FixedUpdate, so this restores the height that the lane moves set to 0.
+        transform.position = new Vector3(transform.position.x, -0.15f, transform.position.z);
+
+        // The hold after a right move is only 0.1 s, so the pickup heads left almost at once.
+        if (timerrr <= 0f)
+        {
+            timerrr = 0.1f;
+            changeLanes = 1;
+
+        }
+        if (changeLanes == 5)
+        {
+            leftLight.SetActive(false);
+            RightLight.SetActive(false);
+
+            timerrr -= Time.deltaTime;
+        }
+        // Checked after timerrr, so if both timers start at or below zero, the first frame ends in
+        // state 0.
+        if (timerrr1 <= 0)
+        {
+            timerrr1 = 15f;
+            changeLanes = 0;
+
+        }
+        if (changeLanes == 4)
+        {
+            timerrr1 -= Time.deltaTime;
+            leftLight.SetActive(false);
+            RightLight.SetActive(false);
+
+        }
+
+    }
+
+
+
+
+    void FixedUpdate()
+    {
+        // Makes the car drive in its forward direction, with the wheel rotation.
+
+        if (isCrashed == false)
+        {
+            if (iswayclear == true)
+            {
+                // Inside FixedUpdate, Time.deltaTime is the fixed step, so this is 10 units per
+                // second along the pickup's forward axis.
+                gameObject.transform.Translate(0, 0, 10 * Time.deltaTime);
+                tyres[0].gameObject.transform.Rotate(10, 0, 0);
+                tyres[1].gameObject.transform.Rotate(10, 0, 0);
+                tyres[2].gameObject.transform.Rotate(10, 0, 0);
+                tyres[3].gameObject.transform.Rotate(10, 0, 0);
+
+                if (changeLanes == 0)
+                {
+
+                    transform.position = new Vector3(transform.position.x + 0.05f, 0, transform.position.z);
+                    RightLight.SetActive(true);
+                    if (transform.position.x >= 10.01f)
+                    {
+                        if (timerrr > 0f)
+                        {
+                            changeLanes = 5;
+                            RightLight.SetActive(true);
+                            leftLight.SetActive(false);
+                        }
+                    }
+
+
+                }
+
+
+                if (changeLanes == 1)
+                {
+                    transform.position = new Vector3(transform.position.x - 0.05f, 0, transform.position.z);
+                    leftLight.SetActive(true);
+
+                    // The 1.72 to 3.31 window is wider than one 0.05 step, so a pickup coming from
+                    // the right cannot skip past it.
+                    if (transform.position.x <= 3.31f)
+                    {
+                        if (transform.position.x >= 1.72f)
+                        {
+
+                            changeLanes = 4;
+                            leftLight.SetActive(true);
+                            RightLight.SetActive(false);
+
+                        }
+                    }
+                }
+
+
+            }
+
+
+        }
+        RaycastHit hit;
+        Ray shootRay = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);// shooting ray 
+        if (Physics.Raycast(RaycastShooter.transform.position, (RaycastShooter.transform.forward), out hit, 15f))
+        {
+
+
+
+            // The pickup stays stopped while the player is within 15 units ahead, and the clip
+            // plays on each fixed step the ray keeps hitting the player.
+            if (hit.transform.tag == "Player")
+            {
+                iswayclear = false;
+                // GetInt returns 0 for a missing key, so the clip plays until "musicon" holds
+                // another value.
+                if (PlayerPrefs.GetInt("musicon") == 0)
+                {
+                    GetComponent<AudioSource>().PlayOneShot(impact, 0.20f);
+                }
+
+
+            }
+            else if (hit.transform.tag != "Traffic" || hit.transform.tag != "Player" || hit.transform.tag == null)
+            {
+                // Any hit other than the player resumes driving; if the ray hits nothing, the
+                // pickup keeps its last state.
+                iswayclear = true;
+            }
+        }
+    }
+}

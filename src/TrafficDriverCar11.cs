@@ -1,0 +1,225 @@
+using UnityEngine;
+
+// This script drives a traffic car forward, changes its lane on timers and stops it in front of the player.
+public class TrafficDriverCar11 : MonoBehaviour
+{
+    public GameObject[] tyres;
+    public bool isCrashed;
+    public Rigidbody rb;
+    /// <summary>
+    /// Lane state: 0 moves right, 1 moves left, 5 holds while timerrr counts down, 4 holds while
+    /// timerrr1 counts down.
+    /// </summary>
+    public int changeLanes;
+    public float timerrr;
+    public float timerrr1;
+    public GameObject RaycastShooter;
+    public bool iswayclear;
+    public GameObject leftLight;
+    public GameObject RightLight;
+    public GameObject HeadLights;
+    public float headLightTime = 0.01f;
+    public bool isHeadlights = false;
+    public AudioClip impact;
+
+    // Use this for initialization
+    void Start()
+    {
+        isCrashed = false;
+
+        // SelectedWay 2 turns the car to face the other way; other values keep the rotation it
+        // spawned with.
+        if (WaysSelectionEndLess.SelectedWay == 2)
+        {
+            transform.rotation = (Quaternion.Euler(0f, 180f, 0f));
+
+        }
+        if (WaysSelectionEndLess.SelectedWay == 1)
+        {
+            transform.rotation = (Quaternion.Euler(0f, 0f, 0f));
+        }
+        isHeadlights = false;
+        headLightTime = 0.01f;
+        tyres[0].gameObject.transform.Rotate(0, 0, 0);
+        tyres[1].gameObject.transform.Rotate(0, 0, 0);
+        tyres[2].gameObject.transform.Rotate(0, 0, 0);
+        iswayclear = true;
+        tyres[3].gameObject.transform.Rotate(0, 0, 0);
+        leftLight.SetActive(false);
+        HeadLights.SetActive(false);
+        RightLight.SetActive(false);
+    }
+
+    void OnTriggerEnter(Collider col)
+    {
+        if (col.gameObject.tag == "BackCollider")
+        {
+            // A car that passes behind is removed after a short delay; touching other traffic
+            // removes it at once.
+            Destroy(this.gameObject, 0.3f);
+        }
+        if (col.gameObject.tag == "Traffic")
+        {
+            Destroy(this.gameObject, 0f);
+        }
+    }
+    void Update()      // Update is called once per frame
+    {
+        // Update runs after FixedUpdate, so this restores the height that the lane moves set to 0.
+        transform.position = new Vector3(transform.position.x, 0.12f, transform.position.z);
+        // Once the player is seen, the headlights flash: on while headLightTime is above 0, off
+        // from 0 down to -0.17, then back to 0.17, giving about 0.17 s each way.
+        if (isHeadlights)
+        {
+
+            headLightTime -= Time.deltaTime;
+            if (headLightTime <= 0)
+            {
+                HeadLights.SetActive(false);
+            }
+            if (headLightTime <= -0.17f)
+            {
+                headLightTime = 0.17f;
+            }
+            else if (headLightTime > 0)
+            {
+                HeadLights.SetActive(true);
+            }
+        }
+        if (timerrr <= 0f)
+        {
+            // With a SelectedWay other than 1 or 2, timerrr stays at or below zero, so every frame
+            // forces state 1 again.
+            if (WaysSelectionEndLess.SelectedWay == 1)
+            {
+                timerrr = 1.6f;
+            }
+            if (WaysSelectionEndLess.SelectedWay == 2)
+            {
+                timerrr = 3f;
+            }
+            changeLanes = 1;
+
+        }
+        if (changeLanes == 5)
+        {
+            leftLight.SetActive(false);
+            RightLight.SetActive(false);
+
+            timerrr -= Time.deltaTime;
+        }
+        // Checked after timerrr, so if both timers start at or below zero, the first frame ends in
+        // state 0.
+        if (timerrr1 <= 0)
+        {
+            timerrr1 = 9f;
+            changeLanes = 0;
+
+        }
+        if (changeLanes == 4)
+        {
+            timerrr1 -= Time.deltaTime;
+            leftLight.SetActive(false);
+            RightLight.SetActive(false);
+
+        }
+    }
+    public void StopCar()
+    {
+        // Constraints restrict only the physics simulation; the direct transform writes still move
+        // the car.
+        GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+    }
+
+
+
+    void FixedUpdate()
+    {
+        // Makes the car drive in its forward direction, with the wheel rotation.
+        if (isCrashed == false)
+        {
+            if (iswayclear == true)
+            {
+                // With a SelectedWay other than 1 or 2, the car does not move forward, but its
+                // tyres still spin.
+                if (WaysSelectionEndLess.SelectedWay == 2)
+                {
+                    gameObject.transform.Translate(0, 0, 12 * Time.deltaTime);
+                }
+                if (WaysSelectionEndLess.SelectedWay == 1)
+                {
+                    gameObject.transform.Translate(0, 0, 10 * Time.deltaTime);
+                }
+                tyres[0].gameObject.transform.Rotate(10, 0, 0);
+                tyres[1].gameObject.transform.Rotate(10, 0, 0);
+                tyres[2].gameObject.transform.Rotate(10, 0, 0);
+                tyres[3].gameObject.transform.Rotate(10, 0, 0);
+
+                if (changeLanes == 0)
+                {
+
+                    transform.position = new Vector3(transform.position.x + 0.05f, 0, transform.position.z);
+                    RightLight.SetActive(true);
+                    // From -11 to -4 is 7 units, or 140 steps (2.8 s) at a 0.02 s fixed step.
+                    if (transform.position.x >= -4f)
+                    {
+                        if (timerrr > 0f)
+                        {
+                            changeLanes = 5;
+                            print("Line changes");
+                            RightLight.SetActive(true);
+                            leftLight.SetActive(false);
+                        }
+                    }
+
+
+                }
+
+
+                if (changeLanes == 1)
+                {
+                    transform.position = new Vector3(transform.position.x - 0.05f, 0, transform.position.z);
+                    leftLight.SetActive(true);
+                    // The left move ends only while timerrr1 is still positive.
+                    if (transform.position.x <= -11f)
+                    {
+                        if (timerrr1 > 0f)
+                        {
+                            changeLanes = 4;
+                            leftLight.SetActive(true);
+                            RightLight.SetActive(false);
+
+                        }
+                    }
+                }
+            }
+        }
+        RaycastHit hit;
+        Ray shootRay = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);// shooting ray 
+        if (Physics.Raycast(RaycastShooter.transform.position, (RaycastShooter.transform.forward), out hit, 100f))
+        {
+            // The car stops whenever the player is within 100 units ahead; nothing in this script
+            // clears isHeadlights.
+            if (hit.transform.tag == "Player")
+            {
+                iswayclear = false;
+                isHeadlights = true;
+                // GetInt returns 0 for a missing key, so the clip plays until "musicon" holds
+                // another value.
+                if (PlayerPrefs.GetInt("musicon") == 0)
+                {
+                    GetComponent<AudioSource>().PlayOneShot(impact, 0.20f);
+                }
+
+            }
+            else if (hit.transform.tag != "Player" || hit.transform.tag == null)
+            {
+                // Any hit other than the player resumes driving; if the ray hits nothing, the car
+                // keeps its last state.
+                iswayclear = true;
+            }
+
+        }
+
+    }
+}
