@@ -246,6 +246,13 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Links to a parent keeping the local position and rotation.</summary>
+        internal void Attach(Transform newParent)
+        {
+            parentTransform = newParent;
+            newParent?.children.Add(this);
+        }
+
         public Vector3 position
         {
             get => parent == null ? localPosition : parent.position + parent.rotation * localPosition;
