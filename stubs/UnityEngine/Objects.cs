@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -86,6 +87,11 @@ namespace UnityEngine
                 }
             }
             return null;
+        }
+
+        public T[] GetComponents<T>() where T : class
+        {
+            return components.OfType<T>().ToArray();
         }
 
         public T AddComponent<T>() where T : Component, new()
