@@ -67,6 +67,7 @@ public class TrafficDriverLevelSelection : MonoBehaviour
             thirdLevel.SetActive(false);
             secondLevel.SetActive(true);
             oneLevel.SetActive(false);
+            leftInt = 1;
         }
         if (PlayerPrefs.GetInt("level1") != 1 && PlayerPrefs.GetInt("level10") !=10 )
         {
@@ -92,6 +93,7 @@ public class TrafficDriverLevelSelection : MonoBehaviour
             thirdLevel.SetActive(true);
             secondLevel.SetActive(false);
             oneLevel.SetActive(false);
+            leftInt = 2;
         }
     }
     /// <summary>
