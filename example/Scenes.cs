@@ -158,6 +158,7 @@ public static class Scenes
             m.Menu = menu;
             m.levels = levels;
             m.settingss = settings;
+            m.Quit = Obj("Quit", null, false);
             m.cam = camera;
         });
         Script<Gif>(Obj("Gif", menu));
@@ -439,7 +440,6 @@ public static class Scenes
         }
         At(Box(Obj("Fire"), 60, 10, 2), 0, 0, 1000).tag = "Fire";
 
-        Script<PlayerEndMovement>(sucess, p => p.NormalPlayer = models);
         GameObject completed = Obj("LevelCompletedCanvasDisplay");
         completed.AddComponent<AudioSource>();
         Script<LevelCompletedCanvasDisplay>(completed, l =>
@@ -474,5 +474,6 @@ public static class Scenes
         Script<RotateRemovebutton>(Obj("RemoveButton", gamePlay));
         Script<RoataionSeetter>(Obj("RoataionSeetter"));
         Script<HideAnim>(Obj("HideAnim", gamePlay));
+        Script<PlayerEndMovement>(Obj("PlayerEndMovement"));
     }
 }
