@@ -1,0 +1,122 @@
+using UnityEngine;
+using Xunit;
+using static Play;
+
+/// <summary>Jobs 7 to 10: the garage, its car, paint, wheel and upgrade shops.</summary>
+public class GarageTests
+{
+    static void ToGarage(int cash = 0)
+    {
+        Start();
+        Do("pref Cash " + cash, "click MainMenu GaragePanal", "wait 0.1");
+    }
+
+    static Color Paint(int car) => Find("Garage").transform.GetChild(0).GetChild(car).GetChild(0).GetComponent<MeshRenderer>().material.color;
+
+    [Fact]
+    public void BrowseAndBuyCars()
+    {
+        ToGarage();
+        Do("click CarSelection carcounterDra 1", "wait 0.1");
+        Assert.Equal(" Proton Preve ", Text("VehicleName"));
+        Assert.True(Shown("Car2"));
+        Assert.False(Shown("Car1"));
+        Assert.True(Shown("cardetails2"));
+        Assert.True(Shown("car2Play"));
+        Do("click CarSelection Car2ButtonClicked");
+        Assert.True(Shown("notenoughCash"));
+        Do("click CarSelection notEnogh");
+        Assert.False(Shown("notenoughCash"));
+
+        Do("pref Cash 5000", "wait 0.1", "click CarSelection Car2ButtonClicked", "wait 0.1");
+        Assert.Equal(2, Pref("Car2Unlock"));
+        Assert.Equal(2000, Pref("Cash"));
+        Assert.True(Shown("car2Button"));
+        Assert.False(Shown("car2Play"));
+        Assert.Equal(1, Pref("SelectedCar"));
+
+        Do("click CarSelection carcounterDra 2", "wait 0.1", "click CarSelection back", "wait 0.6");
+        Assert.True(Shown("Garage"));
+        Do("wait 0.2");
+        Assert.False(Shown("Garage"));
+        Assert.True(Shown("Menu"));
+        Assert.Equal(1, CarSelection.carcounter);
+    }
+
+    [Fact]
+    public void PaintShop()
+    {
+        ToGarage(2000);
+        Do("click ModificationPanal Color");
+        Assert.True(Shown("PaintPanel"));
+        Assert.True(Shown("ColorBack"));
+        Assert.False(Shown("GarageButtons"));
+        Do("click ModificationPanal Wheel");
+        Assert.True(Shown("WheelPanel"));
+        Assert.False(Shown("PaintPanel"));
+        Do("click ModificationPanal Upgrade");
+        Assert.True(Shown("CarModification"));
+        Do("click ModificationPanal Back");
+        Assert.True(Shown("GarageButtons"));
+        Assert.False(Shown("CarModification"));
+
+        Do("click ModificationPanal Color", "click ModificationColor color 3");
+        Assert.Equal(Color.red, Paint(0));
+        Assert.True(Shown("ColorBuyButton"));
+        Do("click ModificationColor BackButton");
+        Assert.Equal(Color.white, Paint(0));
+        Do("click ModificationColor color 3", "click ModificationColor Purchase");
+        Assert.Equal(1, Pref("cars03"));
+        Assert.Equal(3, Pref("cars0"));
+        Assert.Equal(0, Pref("Cash"));
+        Assert.False(Shown("ColorBuyButton"));
+
+        Do("click CarSelection back", "wait 1");
+        ToLevel(1);
+        Do("wait 0.1");
+        GameObject model = Find("CarModels").transform.GetChild(0).gameObject;
+        Assert.True(model.activeInHierarchy);
+        Assert.False(Find("CarModels").transform.GetChild(1).gameObject.activeSelf);
+        Assert.Equal(Color.red, model.transform.GetChild(0).GetComponent<MeshRenderer>().material.color);
+    }
+
+    [Fact]
+    public void WheelShop()
+    {
+        ToGarage(2000);
+        Do("click ModificationPanal Wheel", "click ModificationWheel WheeelChange 3", "wait 0.1");
+        Transform car = Find("Garage").transform.GetChild(0).GetChild(0);
+        Assert.True(car.GetChild(3).gameObject.activeSelf);
+        Assert.False(car.GetChild(1).gameObject.activeSelf);
+        Assert.True(Shown("WheelBuyButton"));
+        Do("click ModificationWheel BackButton", "wait 0.1");
+        Assert.True(car.GetChild(1).gameObject.activeSelf);
+        Assert.False(Shown("WheelBuyButton"));
+        Do("click ModificationWheel WheeelChange 3", "click ModificationWheel Purchase", "wait 0.1");
+        Assert.Equal(1, Pref("CarNo03"));
+        Assert.Equal(3, Pref("CarNo0"));
+        Assert.Equal(0, Pref("Cash"));
+        Assert.True(car.GetChild(3).gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void UpgradeShop()
+    {
+        ToGarage();
+        Do("click ModificationPanal Upgrade", "wait 0.1", "click CarModification userFunction 1", "wait 0.1");
+        Assert.Equal(" $ 5000", Text("priceText"));
+        Assert.True(Shown("Acceleration"));
+        Do("click CarModification AccelerationPower");
+        Assert.True(Shown("notenoght"));
+        Do("click CarModification okaayy");
+        Assert.False(Shown("notenoght"));
+
+        Do("pref Cash 5000", "wait 0.1", "click CarModification AccelerationPower", "wait 0.1");
+        Assert.Equal(1, Pref("AccelerationPower0"));
+        Assert.Equal(0, Pref("Cash"));
+        Assert.False(Shown("Acceleration"));
+        Do("click CarModification userFunction 3", "wait 0.1");
+        Assert.Equal(" $ 10000", Text("priceText"));
+        Assert.True(Shown("Speed"));
+    }
+}
