@@ -43,8 +43,7 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
 
     /// <summary>
     /// Counts the displayed total up in steps sized by the score: 2 up to 100, 5 up to 500, 7 up to
-    /// 1000, 14 up to 3000 and 25 above that. Because the loop runs while temp &lt;= currentScore,
-    /// temp ends past the target. For 101 it ends at 105, and 105 is the amount paid.
+    /// 1000, 14 up to 3000 and 25 above that.
     /// </summary>
     IEnumerator totalScore(int currentScore)
     {
@@ -80,7 +79,7 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
 
         
             yield return new WaitForSeconds(0f);
-            TotalTXT.text = temp.ToString();
+            TotalTXT.text = Mathf.Min(temp, currentScore).ToString();
         }
         // The once flag means cash is paid and the ad shown a single time, even though Update
         // starts a new coroutine on every frame.
@@ -142,7 +141,7 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
             }
 
             yield return new WaitForSeconds(0f);
-            ScoreTXT.text = temp.ToString();
+            ScoreTXT.text = Mathf.Min(temp, currentScore).ToString();
            
         }
 

@@ -84,7 +84,7 @@ public class LevelFailed : MonoBehaviour {
             }
 
             yield return new WaitForSeconds(0f);
-            TotalTXT.text = temp.ToString();
+            TotalTXT.text = Mathf.Min(temp, currentScore).ToString();
         }
         // Cash is paid once, like on the win screen, but no ad is shown here.
         if (once &&  temp >= currentScore)
@@ -139,7 +139,7 @@ public class LevelFailed : MonoBehaviour {
                 gameObject.GetComponent<AudioSource>().Stop();
             }
             yield return new WaitForSeconds(0f);
-            ScoreTXT.text = temp.ToString();
+            ScoreTXT.text = Mathf.Min(temp, currentScore).ToString();
         }
 
         if (gameObject.GetComponent<AudioSource>().isPlaying && temp >= currentScore)

@@ -87,6 +87,10 @@ static class Play
             .OrderByDescending(x => Math.Min(ahead.Min(c => Math.Abs(c.x - x)), 8f)).ThenBy(x => Math.Abs(x - p.x)).First();
     }
 
+    /// <summary>An x that passes the next car ahead inside its near-miss trigger but clear of its body.</summary>
+    public static float Beside(Vector3 p) => Cars.Where(c => c.transform.position.z > p.z - 2).OrderBy(c => c.transform.position.z)
+        .Select(c => c.transform.position.x - 4f).DefaultIfEmpty(p.x).First();
+
     /// <summary>Drives clear of the traffic.</summary>
     public static void Drive(float seconds, Func<bool> done = null) => Steer(seconds, Clear, done);
 }

@@ -125,8 +125,7 @@ public class RaceTests
         Assert.True(Get<NearMissManager>("NearMissManager").anim.GetBool("PlayNearMiss"));
         Assert.Equal(0, NearMissManager.NearMissPoints);
 
-        Steer(20, p => Cars.Where(c => c.transform.position.z > p.z - 2).OrderBy(c => c.transform.position.z)
-            .Select(c => c.transform.position.x + 3.5f).DefaultIfEmpty(p.x).First(), () => NearMissManager.NearMissPoints > 0);
+        Steer(20, Beside, () => NearMissManager.NearMissPoints > 0);
         Do("wait 0.1");
         Assert.Equal(1, NearMissManager.NearMissPoints);
         Assert.Equal("1", Text("NearMissCounter"));
@@ -189,6 +188,10 @@ public class RaceTests
         Start();
         ToLevel(1);
         Do("click Player HoldDown");
+        Steer(30, Beside, () => NearMissManager.NearMissPoints >= 3);
+        Do("click Player HoldDownBreak");
+        Drive(13);
+        Do("click Player ReleaseButtonBreak");
         Drive(45, () => LevelClearedEnd.isGameComp);
         Assert.True(LevelClearedEnd.gameWin);
         Assert.Equal(1, Pref("level1"));
@@ -198,9 +201,16 @@ public class RaceTests
         Assert.True(Shown("SucessCanvas"));
         Assert.True(Shown("Sucess"));
         Do("wait 5");
-        Assert.Equal(Text("TotalTXT"), Pref("Cash").ToString());
+        Assert.Equal("40 s ", Text("TimeTXT"));
+        Assert.Equal("3", Text("NearMisTXT"));
+        Assert.Equal("80", Text("TimeTXTReward"));
+        Assert.Equal("100", Text("DisTXTReward"));
+        Assert.Equal("90", Text("NearMisTXTReward"));
+        Assert.Equal("270", Text("TotalTXT"));
+        Assert.Equal("540", Text("ScoreTXT"));
+        Assert.Equal(270, Pref("Cash"));
         Do("wait 3");
-        Assert.Equal(Text("TotalTXT"), Pref("Cash").ToString());
+        Assert.Equal(270, Pref("Cash"));
         Assert.Equal(1, Count("log: AdsManager.CompleteAd_Unity_Admob_Applovin_StartAppIntertitial"));
 
         Do("click LevelCompletedCanvasDisplay NextLevel", "wait 0.1");
@@ -231,9 +241,13 @@ public class RaceTests
         Assert.True(Shown("FailedCanvas"));
         Assert.False(Shown("crashScreen"));
         Do("wait 5");
-        Assert.Equal(Get<LevelFailed>("LevelFailed").TotalTXT.text, Pref("Cash").ToString());
+        var failed = Get<LevelFailed>("LevelFailed");
+        Assert.Equal(12 + 17 + 30, int.Parse(failed.TimeTXTReward.text) + int.Parse(failed.DisTXTReward.text) + int.Parse(failed.NearMisTXTReward.text));
+        Assert.Equal("59", failed.TotalTXT.text);
+        Assert.Equal("118", failed.ScoreTXT.text);
+        Assert.Equal(59, Pref("Cash"));
         Do("wait 3");
-        Assert.Equal(Get<LevelFailed>("LevelFailed").TotalTXT.text, Pref("Cash").ToString());
+        Assert.Equal(59, Pref("Cash"));
         Assert.Equal(1, Count("log: AdsManager.FailAd_Heyzapp_Admob_Unity_Applovin_Startapp"));
     }
 

@@ -55,16 +55,13 @@ public class RuleTests
         Assert.DoesNotContain(Engine.Objects, o => o.name.StartsWith("Lock") && o.activeSelf);
     }
 
-    static float NextCarX(Vector3 p) => Cars.Where(c => c.transform.position.z > p.z - 2).OrderBy(c => c.transform.position.z)
-        .Select(c => c.transform.position.x + 3.5f).DefaultIfEmpty(p.x).First();
-
     [Fact]
     public void NearMissTarget()
     {
         Start();
         ToLevel(2);
         Do("click Player HoldDown");
-        Steer(40, NextCarX, () => NearMissManager.NearMissPoints >= 2);
+        Steer(40, Beside, () => NearMissManager.NearMissPoints >= 2);
         Assert.Equal(2, NearMissManager.NearMissPoints);
         Drive(1);
         Assert.False(LevelClearedEnd.gameWin);
