@@ -101,7 +101,11 @@ public class MenuTests
     public void EndlessSetup()
     {
         Start();
-        Do("click MainMenu Play", "click GameMode EndLess", "click EnvironmentSelection Jungle", "wait 0.7");
+        Do("click MainMenu Play", "click GameMode EndLess", "click EnvironmentSelection Back", "wait 0.7");
+        Assert.False(Shown("GameMode"));
+        Do("wait 0.2");
+        Assert.True(Shown("GameMode"));
+        Do("click GameMode EndLess", "click EnvironmentSelection Jungle", "wait 0.7");
         Assert.False(Shown("WheatherSelection"));
         Do("wait 0.2");
         Assert.True(Shown("WheatherSelection"));

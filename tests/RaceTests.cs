@@ -200,7 +200,15 @@ public class RaceTests
         Do("wait 0.2");
         Assert.True(Shown("SucessCanvas"));
         Assert.True(Shown("Sucess"));
+        Assert.False(Shown("Camera"));
+        Vector3 orbit = Find("SucessCamera1").transform.position;
         Do("wait 5");
+        Assert.NotEqual(orbit, Find("SucessCamera1").transform.position);
+        foreach (string camera in new[] { "SucessCamera1", "SucessCamera2" })
+        {
+            Transform view = Find(camera).transform;
+            Assert.True(Vector3.Dot(view.forward, (Player.position - view.position).normalized) > 0.99f);
+        }
         Assert.Equal("40 s ", Text("TimeTXT"));
         Assert.Equal("3", Text("NearMisTXT"));
         Assert.Equal("80", Text("TimeTXTReward"));
@@ -234,6 +242,9 @@ public class RaceTests
         Assert.False(Shown("FailedCanvas"));
         Assert.False(Shown("GamePlay"));
         Assert.True(Get<CameraShake>("Camera").enabled);
+        Vector3 shaken = Find("Camera").transform.position;
+        Do("wait 0.1");
+        Assert.NotEqual(shaken, Find("Camera").transform.position);
         Assert.False(Get<TopDownCamera>("Camera").enabled);
         Assert.False(Get<RMCSmoothFollow>("Camera").enabled);
         Assert.False(Get<BloomAndFlares>("Camera").enabled);
