@@ -629,6 +629,7 @@ public class CarSelection: MonoBehaviour
 
 		// Drops any browsed but unowned car and goes back to the last owned car that was saved.
 		carcounter = PlayerPrefs.GetInt ("SelectedCar");
+		ModificationColor.instance.LastColor ();
 	}
 
 

@@ -318,9 +318,8 @@ public class ModificationColor : MonoBehaviour
 public void LastColor ()
     {
           // Ownership flags are keyed by plain string concatenation of car index and colour, so
-          // car 3 with colour 2 reads "cars32". The check uses whatever CarColor holds already,
-          // because it is static and keeps its value from the previous car or visit.
-          if (!PlayerPrefs.HasKey("cars"+CarSelection.carcounter+CarColor))
+          // car 3 with colour 2 reads "cars32". The check asks whether this car has a saved choice.
+          if (!PlayerPrefs.HasKey("cars"+CarSelection.carcounter))
           {
               // First visit for this key: colour 1 is treated as owned for free and stored as this
               // car's last choice, so the car always has one unlocked colour.

@@ -69,9 +69,8 @@ public class ModificationWheel : MonoBehaviour {
 
 	public void LastWheeel()
 	{
-		// The ownership check uses whatever CarWheel is, so with no owned-wheel key wheel 1
-		// becomes owned and chosen for this car.
-		if (!PlayerPrefs.HasKey("CarNo" + CarSelection.carcounter + CarWheel))
+		// With no saved choice for this car, wheel 1 becomes owned and chosen for it.
+		if (!PlayerPrefs.HasKey("CarNo" + CarSelection.carcounter))
 		{
 			CarWheel = 1;
 			PlayerPrefs.SetInt("CarNo" + CarSelection.carcounter + CarWheel, 1);

@@ -46,7 +46,7 @@ public class GarageTests
     [Fact]
     public void PaintShop()
     {
-        ToGarage(2000);
+        ToGarage(7000);
         Do("click ModificationPanal Color");
         Assert.True(Shown("PaintPanel"));
         Assert.True(Shown("ColorBack"));
@@ -68,16 +68,30 @@ public class GarageTests
         Do("click ModificationColor color 3", "click ModificationColor Purchase");
         Assert.Equal(1, Pref("cars03"));
         Assert.Equal(3, Pref("cars0"));
-        Assert.Equal(0, Pref("Cash"));
+        Assert.Equal(5000, Pref("Cash"));
         Assert.False(Shown("ColorBuyButton"));
 
-        Do("click CarSelection back", "wait 1");
+        // Car 2 keeps its bought colour after a locked preview, and each car keeps its own.
+        Do("click CarSelection carcounterDra 1", "click CarSelection Car2ButtonClicked", "wait 0.1",
+            "click ModificationColor color 6", "click ModificationColor Purchase", "click ModificationColor color 8");
+        Assert.Equal(Color.black, Paint(1));
+        Do("click ModificationColor BackButton");
+        Assert.Equal(Color.cyan, Paint(1));
+        Assert.Equal(6, Pref("cars1"));
+        Do("click CarSelection carcounterDra 0");
+        Assert.Equal(Color.red, Paint(0));
+        Do("click CarSelection carcounterDra 1");
+        Assert.Equal(3, Pref("cars0"));
+        Assert.Equal(6, Pref("cars1"));
+
+        // Back from a locked car races the last owned car in its saved colour.
+        Do("click CarSelection carcounterDra 11", "wait 0.1", "click CarSelection back", "wait 1");
         ToLevel(1);
         Do("wait 0.1");
-        GameObject model = Find("CarModels").transform.GetChild(0).gameObject;
+        GameObject model = Find("CarModels").transform.GetChild(1).gameObject;
         Assert.True(model.activeInHierarchy);
-        Assert.False(Find("CarModels").transform.GetChild(1).gameObject.activeSelf);
-        Assert.Equal(Color.red, model.transform.GetChild(0).GetComponent<MeshRenderer>().material.color);
+        Assert.False(Find("CarModels").transform.GetChild(0).gameObject.activeSelf);
+        Assert.Equal(Color.cyan, model.transform.GetChild(0).GetComponent<MeshRenderer>().material.color);
     }
 
     [Fact]
@@ -97,6 +111,9 @@ public class GarageTests
         Assert.Equal(3, Pref("CarNo0"));
         Assert.Equal(0, Pref("Cash"));
         Assert.True(car.GetChild(3).gameObject.activeSelf);
+        Do("click ModificationWheel WheeelChange 7", "click ModificationWheel BackButton", "wait 0.1");
+        Assert.True(car.GetChild(3).gameObject.activeSelf);
+        Assert.Equal(3, Pref("CarNo0"));
     }
 
     [Fact]
