@@ -100,7 +100,19 @@ public static class Host
 
     static string Text(object value) => Convert.ToString(value, Invariant);
 
-    /// <summary>The object's state and position, then its scripts' public number, bool and string fields, and their classes' static ones.</summary>
+    /// <summary>Euler angles in degrees, 0 to 360, in the z, x, y order that Quaternion.Euler turns by.</summary>
+    static Vector3 Euler(Quaternion q)
+    {
+        float x = (float)Math.Asin(Math.Clamp(2f * (q.w * q.x - q.y * q.z), -1f, 1f));
+        float y = (float)Math.Atan2(2f * (q.w * q.y + q.x * q.z), 1f - 2f * (q.x * q.x + q.y * q.y));
+        float z = (float)Math.Atan2(2f * (q.w * q.z + q.x * q.y), 1f - 2f * (q.x * q.x + q.z * q.z));
+        return new Vector3(Degrees(x), Degrees(y), Degrees(z));
+    }
+
+    static float Degrees(float radians) => (float)((radians * 180.0 / Math.PI % 360.0 + 360.0) % 360.0);
+
+    /// <summary>The object's state, position and rotation, then its scripts' public number, bool and string fields and
+    /// properties, their classes' static ones, and a renderer's material colours.</summary>
     static void Show(string objectName, TextWriter output)
     {
         GameObject go = Engine.Objects.Where(o => o.name == objectName).OrderBy(o => !o.activeInHierarchy).FirstOrDefault();
@@ -109,7 +121,7 @@ public static class Host
             output.WriteLine("no object " + objectName);
             return;
         }
-        output.WriteLine(go.name + ": active " + go.activeInHierarchy + ", position " + go.transform.position);
+        output.WriteLine(go.name + ": active " + go.activeInHierarchy + ", position " + go.transform.position + ", rotation " + Euler(go.transform.rotation));
         foreach (Component c in go.GetComponents<Component>().Where(c => !(c is Transform)))
         {
             Type type = c.GetType();
@@ -124,11 +136,19 @@ public static class Host
                     output.WriteLine(type.Name + "." + field.Name + " = " + Text(field.GetValue(field.IsStatic ? null : c)));
                 }
             }
-            foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+            foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly))
             {
                 if (Plain(property.PropertyType) && property.GetIndexParameters().Length == 0)
                 {
-                    output.WriteLine(type.Name + "." + property.Name + " = " + Text(property.GetValue(c)));
+                    output.WriteLine(type.Name + "." + property.Name + " = " + Text(property.GetValue(property.GetMethod.IsStatic ? null : c)));
+                }
+            }
+            if (c is MeshRenderer renderer)
+            {
+                Material[] materials = renderer.materials;
+                for (int i = 0; i < materials.Length; i++)
+                {
+                    output.WriteLine(type.Name + ".materials[" + i + "].color = " + materials[i].color);
                 }
             }
         }

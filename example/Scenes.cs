@@ -299,6 +299,14 @@ public static class Scenes
         Script<CarModification>(upgrade);
     }
 
+    /// <summary>A road piece prefab whose "Fire" trigger at its start, tall enough for the jungle piece's height, adds the next piece.</summary>
+    static GameObject Road(string name)
+    {
+        GameObject road = Obj(name);
+        Box(Obj("Fire", road), 60, 40, 2).tag = "Fire";
+        return Engine.Prefab(road);
+    }
+
     /// <summary>A traffic car: tagged body box, its tyres, indicators and lights, its ray origin at its front, and a wider near-miss trigger.</summary>
     static GameObject TrafficCar(Type type)
     {
@@ -354,9 +362,9 @@ public static class Scenes
         });
         Script<InstantiateEnvironment>(player, e =>
         {
-            e.environment = Engine.Prefab(Obj("CityRoad"));
-            e.environment1 = Engine.Prefab(Obj("JungleRoad"));
-            e.environment2 = Engine.Prefab(Obj("DesertRoad"));
+            e.environment = Road("CityRoad");
+            e.environment1 = Road("JungleRoad");
+            e.environment2 = Road("DesertRoad");
         });
         Script<CarInstantiate>(player, c =>
         {

@@ -1,6 +1,8 @@
 // Stand-in for the mobile ads service's rewarded video (not the ad service): an ad unit id loads an
-// ad at once, an empty one fails to load, and showing a loaded ad plays it through to its reward.
+// ad at once, an empty one fails to load, and showing a loaded ad plays it through to its reward,
+// writing one Debug.Log line for the show and one for the reward.
 using System;
+using UnityEngine;
 
 namespace GoogleMobileAds.Api
 {
@@ -48,8 +50,10 @@ namespace GoogleMobileAds.Api
                 return;
             }
             loaded = false;
+            Debug.Log("RewardBasedVideoAd.Show");
             OnAdOpening?.Invoke(this, EventArgs.Empty);
             OnAdStarted?.Invoke(this, EventArgs.Empty);
+            Debug.Log("RewardBasedVideoAd.OnAdRewarded");
             OnAdRewarded?.Invoke(this, EventArgs.Empty);
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
