@@ -347,6 +347,7 @@ public static class Scenes
 
         Script<readycounter>(Obj("readycounter"));
         player.AddComponent<Animator>();
+        player.AddComponent<AudioSource>();
         Script<playerBIKEControl>(player);
         Script<SpeedAndBreakController>(player, s =>
         {

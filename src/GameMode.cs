@@ -59,6 +59,7 @@ public class GameMode : MonoBehaviour {
 
 	public void EndLess(){
 		modessssss = 2;
+		TrafficDriverLevelSelection.levelNumber = 0;
 		environment.SetActive (true);
 		modessssss = 2;
 		mode.SetActive (false);

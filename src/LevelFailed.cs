@@ -182,8 +182,8 @@ public class LevelFailed : MonoBehaviour {
         }
 
         // && binds before ||, so TimeForLevel.isTimerLevel alone opens the fail screen, with no
-        // crash delay.
-        if (playerBIKEControl.isLevelFailed && delayTimer <= 0 || TimeForLevel.isTimerLevel)
+        // crash delay. A missed near-miss target is left to the block below.
+        if ((playerBIKEControl.isLevelFailed && delayTimer <= 0 || TimeForLevel.isTimerLevel) && !LevelClearedEnd.isNoNearMiss)
         {
             timeee -= Time.deltaTime;
             failedCanvas.SetActive(true);

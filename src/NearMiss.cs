@@ -18,7 +18,7 @@ public class NearMiss : MonoBehaviour {
 	/// Fires when the player's collider leaves this trigger.
 	/// </summary>
 	void OnTriggerExit(Collider col){
-		if (col.gameObject.tag == "Player") {
+		if (col.gameObject.tag == "Player" && !playerBIKEControl.isLevelFailed) {
 						NearMissManager.NearMissPoints++;
 			Addscoreee.transform.GetChild(0).gameObject.SetActive (true);
 			Addscoreee.transform.GetChild(0).gameObject.GetComponent<AudioSource>().Play();

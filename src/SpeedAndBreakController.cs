@@ -431,8 +431,8 @@ public class SpeedAndBreakController : MonoBehaviour
 
 		}
 
-		if (ishornHold) {
-			print ("Must Do it ");
+		if (ishornHold && PlayerPrefs.GetInt ("musicon") == 0) {
+			gameObject.GetComponent<AudioSource> ().PlayOneShot (impact, 0.2f);
 		}
 
 		// Throttle runs after the coasting cap and before the second cap, so the result depends on

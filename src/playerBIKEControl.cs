@@ -23,7 +23,8 @@ public class playerBIKEControl : MonoBehaviour {
 	}
 
 	void OnTriggerEnter (Collider col) {
-		if (col.gameObject.tag == "Traffic" || col.gameObject.tag == "Police") {
+		// After a win the player stands still, so a car that then runs into it fails nothing.
+		if ((col.gameObject.tag == "Traffic" || col.gameObject.tag == "Police") && !LevelClearedEnd.gameWin) {
 			isLevelFailed = true;
 		}
 	}

@@ -101,7 +101,9 @@ public class MenuTests
     public void EndlessSetup()
     {
         Start();
-        Do("click MainMenu Play", "click GameMode EndLess", "click EnvironmentSelection Back", "wait 0.7");
+        Do("click MainMenu Play", "click GameMode Carrer", "click TrafficDriverLevelSelection SelectedLevel 2",
+            "click TrafficDriverLevelSelection newback", "click TrafficDriverLevelSelection back");
+        Do("click GameMode EndLess", "click EnvironmentSelection Back", "wait 0.7");
         Assert.False(Shown("GameMode"));
         Do("wait 0.2");
         Assert.True(Shown("GameMode"));
@@ -116,6 +118,8 @@ public class MenuTests
         Do("click WaysSelectionEndLess ChooseWay 2", "wait 0.1");
         Assert.Equal(2, WaysSelectionEndLess.SelectedWay);
         Assert.Equal(2, Application.loadedLevel);
+        Assert.Equal(0, TrafficDriverLevelSelection.levelNumber);
+        Assert.DoesNotContain(Engine.Objects, o => o.name.StartsWith("Section") && o.name != "Sections" && o.activeSelf);
     }
 
     [Fact]

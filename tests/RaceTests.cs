@@ -34,9 +34,11 @@ public class RaceTests
         Assert.True(Shown("breakLights1"));
         Assert.True(Get<Animator>("Player").GetBool("IsBreakOn"));
         Assert.True(Get<AudioSource>("breakSound").isPlaying);
-        Do("click Player ReleaseButtonBreak", "click Player HornButtonHold", "wait 0.1", "click Player HornButtonRelease");
+        Do("click Player ReleaseButtonBreak", "pref musicon 1", "click Player HornButtonHold", "wait 0.1", "click Player HornButtonRelease");
         Assert.False(Shown("breakLights1"));
-        Assert.True(Logged("log: Must Do it "));
+        Assert.False(Get<AudioSource>("Player").isPlaying);
+        Do("pref musicon 0", "click Player HornButtonHold", "wait 0.1", "click Player HornButtonRelease");
+        Assert.True(Get<AudioSource>("Player").isPlaying);
 
         Assert.False(Shown("NosButton"));
         Do("click Player HoldDown");
@@ -221,6 +223,12 @@ public class RaceTests
         Assert.Equal(270, Pref("Cash"));
         Assert.Equal(1, Count("log: AdsManager.CompleteAd_Unity_Admob_Applovin_StartAppIntertitial"));
 
+        // A car from behind that runs into the stopped winner fails nothing.
+        Cars.First(c => c.transform.forward.z > 0.9f).transform.position = Player.position - new Vector3(0, 0, 10);
+        Do("wait 2");
+        Assert.False(playerBIKEControl.isLevelFailed);
+        Assert.False(Shown("FailedCanvas"));
+
         Do("click LevelCompletedCanvasDisplay NextLevel", "wait 0.1");
         Assert.Equal(1, Application.loadedLevel);
         Assert.True(Shown("TrafficDriverLevelSelection"));
@@ -253,12 +261,13 @@ public class RaceTests
         Assert.False(Shown("crashScreen"));
         Do("wait 5");
         var failed = Get<LevelFailed>("LevelFailed");
-        Assert.Equal(12 + 17 + 30, int.Parse(failed.TimeTXTReward.text) + int.Parse(failed.DisTXTReward.text) + int.Parse(failed.NearMisTXTReward.text));
-        Assert.Equal("59", failed.TotalTXT.text);
-        Assert.Equal("118", failed.ScoreTXT.text);
-        Assert.Equal(59, Pref("Cash"));
+        Assert.Equal("0", failed.NearMisTXT.text);
+        Assert.Equal(12 + 17, int.Parse(failed.TimeTXTReward.text) + int.Parse(failed.DisTXTReward.text) + int.Parse(failed.NearMisTXTReward.text));
+        Assert.Equal("29", failed.TotalTXT.text);
+        Assert.Equal("58", failed.ScoreTXT.text);
+        Assert.Equal(29, Pref("Cash"));
         Do("wait 3");
-        Assert.Equal(59, Pref("Cash"));
+        Assert.Equal(29, Pref("Cash"));
         Assert.Equal(1, Count("log: AdsManager.FailAd_Heyzapp_Admob_Unity_Applovin_Startapp"));
     }
 

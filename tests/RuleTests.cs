@@ -70,6 +70,20 @@ public class RuleTests
         Assert.Equal(2, Pref("level2"));
         Assert.True(Shown("Sucess"));
 
+        // A crash into the car ahead after one near miss is no second near miss, and no win.
+        Start();
+        ToLevel(2);
+        Do("click Player HoldDown");
+        Steer(40, Beside, () => NearMissManager.NearMissPoints >= 1);
+        Steer(20, p => Cars.Where(c => c.transform.position.z > p.z).OrderBy(c => c.transform.position.z).First().transform.position.x,
+            () => playerBIKEControl.isLevelFailed);
+        Do("wait 8");
+        Assert.True(playerBIKEControl.isLevelFailed);
+        Assert.Equal(1, NearMissManager.NearMissPoints);
+        Assert.False(LevelClearedEnd.gameWin);
+        Assert.Equal(0, Pref("level2"));
+        Assert.Equal(int.Parse(Get<LevelFailed>("LevelFailed").TotalTXT.text), Pref("Cash"));
+
         Start();
         ToLevel(5);
         Do("click Player HoldDown");
@@ -79,6 +93,10 @@ public class RuleTests
         Assert.True(Shown("FailedCanvas"));
         var failed = Get<LevelFailed>("LevelFailed");
         Assert.Equal(((int)failed.GameTimer).ToString(), failed.TimeTXTReward.text);
+        Do("wait 5");
+        int sum = int.Parse(failed.TimeTXTReward.text) + int.Parse(failed.DisTXTReward.text) + int.Parse(failed.NearMisTXTReward.text);
+        Assert.Equal(sum.ToString(), failed.TotalTXT.text);
+        Assert.Equal(sum, Pref("Cash"));
     }
 
     [Fact]
