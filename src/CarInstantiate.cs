@@ -319,7 +319,7 @@ public class CarInstantiate : MonoBehaviour {
 			}
 			if (ModificationColor.CarColor == 9) 
 			{
-				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().material.color = Color.HSVToRGB(251f,25f,150f);
+				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().material.color = Color.HSVToRGB(251f/360f,25f/100f,150f/255f);
 			}
 			if (ModificationColor.CarColor == 10) 
 			{
@@ -368,8 +368,8 @@ public class CarInstantiate : MonoBehaviour {
 			}
 			if (ModificationColor.CarColor == 7) 
 			{
-				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().material.color = Color.blue;
-
+				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[0].color = Color.blue;
+				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[1].color = Color.blue;
 			}
 			if (ModificationColor.CarColor == 8) 
 			{
@@ -380,8 +380,8 @@ public class CarInstantiate : MonoBehaviour {
 			}
 			if (ModificationColor.CarColor == 9) 
 			{
-				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[1].color = Color.HSVToRGB(251f,25f,150f);
-				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[0].color = Color.HSVToRGB(251f,25f,150f);
+				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[1].color = Color.HSVToRGB(251f/360f,25f/100f,150f/255f);
+				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[0].color = Color.HSVToRGB(251f/360f,25f/100f,150f/255f);
 			}
 			if (ModificationColor.CarColor == 10) 
 			{
@@ -447,9 +447,9 @@ public class CarInstantiate : MonoBehaviour {
 			}
 			if (ModificationColor.CarColor == 9) 
 			{
-				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[1].color = Color.HSVToRGB(251f,25f,150f);
-				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[0].color = Color.HSVToRGB(251f,25f,150f);
-				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[2].color = Color.HSVToRGB(251f,25f,150f);
+				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[1].color = Color.HSVToRGB(251f/360f,25f/100f,150f/255f);
+				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[0].color = Color.HSVToRGB(251f/360f,25f/100f,150f/255f);
+				PlayerCarColors [CarSelection.carcounter].GetComponent<MeshRenderer>().materials[2].color = Color.HSVToRGB(251f/360f,25f/100f,150f/255f);
 			}
 			if (ModificationColor.CarColor == 10) 
 			{

@@ -668,15 +668,15 @@ public class CarSelection: MonoBehaviour
 
 		cashtext.text = cash.ToString ();
 
-		// Keeps out-of-range indexes, such as ones set by carcounterDra, inside 0..12.
+		// Keeps out-of-range indexes, such as ones set by carcounterDra, inside 0..11.
 		if (carcounter < 0) {
 		
 			carcounter = 0;
 		}
 	
-		if (carcounter > 12) {
+		if (carcounter > 11) {
 
-			carcounter = 12;
+			carcounter = 11;
 		}
 
 		if (carcounter == 0) {

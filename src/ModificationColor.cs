@@ -61,7 +61,7 @@ public class ModificationColor : MonoBehaviour
 		CarColor = ChangeColor;
           // A colour counts as owned only when its flag is exactly 1. Any other value, including a
           // missing key (read as 0), shows the buy button.
-          if (PlayerPrefs.GetInt("cars" + CarSelection.carcounter + CarColor) != 1)
+          if (PlayerPrefs.GetInt("cars" + CarSelection.carcounter + "_" + CarColor) != 1)
           {
               LockedColorsButton.SetActive(true);
 		  }
@@ -111,7 +111,7 @@ public class ModificationColor : MonoBehaviour
 			}
 
 			if (CarColor == 9) {
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().material.color = Color.HSVToRGB(251, 25, 150);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().material.color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
 			}
 
 			if(CarColor == 10) {
@@ -164,8 +164,8 @@ public class ModificationColor : MonoBehaviour
 			}
 
 			if (CarColor == 9) {
-				Doors [0].GetComponent<MeshRenderer> ().material.color = Color.HSVToRGB(251, 25, 150);
-				Doors [1].GetComponent<MeshRenderer> ().material.color = Color.HSVToRGB(251, 25, 150);
+				Doors [0].GetComponent<MeshRenderer> ().material.color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
+				Doors [1].GetComponent<MeshRenderer> ().material.color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
 			}
 
 			if(CarColor == 10) {
@@ -209,7 +209,8 @@ public class ModificationColor : MonoBehaviour
 			}
 
 			if (CarColor == 7) {
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().material.color = Color.blue;
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.blue;
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.blue;
 			}
 
 			if (CarColor == 8) {
@@ -218,8 +219,8 @@ public class ModificationColor : MonoBehaviour
 			}
 
 			if (CarColor == 9) {
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.HSVToRGB(251, 25, 150);
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.HSVToRGB(251, 25, 150);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
 			}
 
 			if(CarColor == 10) {
@@ -281,9 +282,9 @@ public class ModificationColor : MonoBehaviour
 			}
 
 			if (CarColor == 9) {
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.HSVToRGB(251, 25, 150);
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.HSVToRGB(251, 25, 150);
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[2].color = Color.HSVToRGB(251, 25, 150);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[2].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
 			}
 
 			if(CarColor == 10) {
@@ -317,14 +318,15 @@ public class ModificationColor : MonoBehaviour
         
 public void LastColor ()
     {
-          // Ownership flags are keyed by plain string concatenation of car index and colour, so
-          // car 3 with colour 2 reads "cars32". The check asks whether this car has a saved choice.
+          // Ownership flags join car index and colour with "_", so car 3 with colour 2 reads
+          // "cars3_2" and never meets another car's flag or choice. The check asks whether this car
+          // has a saved choice.
           if (!PlayerPrefs.HasKey("cars"+CarSelection.carcounter))
           {
               // First visit for this key: colour 1 is treated as owned for free and stored as this
               // car's last choice, so the car always has one unlocked colour.
               CarColor = 1;
-              PlayerPrefs.SetInt("cars" +CarSelection.carcounter+CarColor, 1);
+              PlayerPrefs.SetInt("cars" +CarSelection.carcounter+"_"+CarColor, 1);
           PlayerPrefs.SetInt("cars" + CarSelection.carcounter, CarColor);
           }
          else
@@ -335,8 +337,7 @@ public void LastColor ()
                CarColor = PlayerPrefs.GetInt("cars" + CarSelection.carcounter);
            }
 		// The same car groups and colour indices as in color() must be kept here, or a restored
-		// colour will differ from the one picked. LastColor has no door block, so car 4's doors
-		// are not repainted on restore.
+		// colour will differ from the one picked. Car 4's doors take the restored body colour.
 		if (CarSelection.carcounter == 0 || CarSelection.carcounter == 3 || CarSelection.carcounter == 4 || CarSelection.carcounter == 5 || CarSelection.carcounter == 6  || CarSelection.carcounter == 8 || CarSelection.carcounter == 11) {
 			if (CarColor == 1) {
 				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().material.color = Color.white;
@@ -372,12 +373,16 @@ public void LastColor ()
 			}
 
 			if (CarColor == 9) {
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().material.color = Color.HSVToRGB(251, 25, 150);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().material.color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
 			}
 
 			if(CarColor == 10) {
 				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().material.color = Color.magenta;
 			}
+		}
+		if (CarSelection.carcounter == 4) {
+			Doors [0].GetComponent<MeshRenderer> ().material.color = Players [4].GetComponent<MeshRenderer> ().material.color;
+			Doors [1].GetComponent<MeshRenderer> ().material.color = Players [4].GetComponent<MeshRenderer> ().material.color;
 		}
 	
 
@@ -414,7 +419,8 @@ public void LastColor ()
 			}
 
 			if (CarColor == 7) {
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().material.color = Color.blue;
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.blue;
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.blue;
 			}
 
 			if (CarColor == 8) {
@@ -423,8 +429,8 @@ public void LastColor ()
 			}
 
 			if (CarColor == 9) {
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.HSVToRGB(251, 25, 150);
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.HSVToRGB(251, 25, 150);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
 			}
 
 			if(CarColor == 10) {
@@ -484,9 +490,9 @@ public void LastColor ()
 			}
 
 			if (CarColor == 9) {
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.HSVToRGB(251, 25, 150);
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.HSVToRGB(251, 25, 150);
-				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[2].color = Color.HSVToRGB(251, 25, 150);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[1].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[0].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
+				Players [CarSelection.carcounter].GetComponent<MeshRenderer> ().materials[2].color = Color.HSVToRGB(251f / 360f, 25f / 100f, 150f / 255f);
 			}
 
 			if(CarColor == 10) {
@@ -500,7 +506,7 @@ public void LastColor ()
 	public void Purchase(){
 		// A purchase needs enough cash and a colour that is not yet owned. Either failing sends
 		// the player to the not-enough-cash warning, so an owned colour also lands there.
-		if(ColorsPrice<=CarSelection.cash && PlayerPrefs.GetInt("cars"+CarSelection.carcounter+CarColor)!=1){
+		if(ColorsPrice<=CarSelection.cash && PlayerPrefs.GetInt("cars"+CarSelection.carcounter+"_"+CarColor)!=1){
 				// Only the first slot is ever set, whichever colour is bought.
 				isCarColors [0] = true;
 				// Cash is deducted before anything is saved. The new total is then written to
@@ -510,7 +516,7 @@ public void LastColor ()
 				PlayerPrefs.SetInt("Cash", CarSelection.cash);
 				// Marking the colour owned means later calls to color() persist it as the last
 				// choice. Saving it here as well makes the bought colour stay selected.
-				PlayerPrefs.SetInt("cars"+CarSelection.carcounter+CarColor, 1);
+				PlayerPrefs.SetInt("cars"+CarSelection.carcounter+"_"+CarColor, 1);
 				// The colour was already painted as a preview by color(), so only the lock button
 				// needs hiding.
 				LockedColorsButton.SetActive (false);

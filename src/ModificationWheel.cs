@@ -41,10 +41,10 @@ public class ModificationWheel : MonoBehaviour {
 	{
 		CarWheel = ChangeWheel;
 		print(CarWheel);
-		// A wheel is owned when key "CarNo" + car index + wheel number holds 1; "CarNo" + car
-		// index alone holds the chosen wheel. Concatenation is unpadded, so car 1 wheel 11 and car
-		// 11 wheel 1 share "CarNo111".
-		if (PlayerPrefs.GetInt("CarNo" + CarSelection.carcounter + CarWheel) != 1)
+		// A wheel is owned when key "CarNo" + car index + "_" + wheel number holds 1; "CarNo" + car
+		// index alone holds the chosen wheel. The "_" keeps car 1 wheel 11 ("CarNo1_11") apart from
+		// car 11 wheel 1 ("CarNo11_1").
+		if (PlayerPrefs.GetInt("CarNo" + CarSelection.carcounter + "_" + CarWheel) != 1)
 		{
 			LockedColorsButton.SetActive(true);
 		}
@@ -73,7 +73,7 @@ public class ModificationWheel : MonoBehaviour {
 		if (!PlayerPrefs.HasKey("CarNo" + CarSelection.carcounter))
 		{
 			CarWheel = 1;
-			PlayerPrefs.SetInt("CarNo" + CarSelection.carcounter + CarWheel, 1);
+			PlayerPrefs.SetInt("CarNo" + CarSelection.carcounter + "_" + CarWheel, 1);
 			PlayerPrefs.SetInt("CarNo" + CarSelection.carcounter, CarWheel);
 		}
 		else
@@ -87,13 +87,13 @@ public class ModificationWheel : MonoBehaviour {
 	{
 		// The price and the not-yet-owned check must both pass; otherwise the same panel shows,
 		// even when the wheel is already owned.
-		if (WheelPrice <= CarSelection.cash && PlayerPrefs.GetInt("CarNo" + CarSelection.carcounter + CarWheel) != 1)
+		if (WheelPrice <= CarSelection.cash && PlayerPrefs.GetInt("CarNo" + CarSelection.carcounter + "_" + CarWheel) != 1)
 		{
 			isCarWheel = true;
 			CarSelection.cash -= WheelPrice;
 			// Saved right away so the spent cash persists even if the game closes.
 			PlayerPrefs.SetInt("Cash", CarSelection.cash);
-			PlayerPrefs.SetInt("CarNo" + CarSelection.carcounter + CarWheel, 1);
+			PlayerPrefs.SetInt("CarNo" + CarSelection.carcounter + "_" + CarWheel, 1);
 			LockedColorsButton.SetActive(false);
 			PlayerPrefs.SetInt("CarNo" + CarSelection.carcounter, CarWheel);
 		}

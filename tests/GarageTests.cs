@@ -11,7 +11,8 @@ public class GarageTests
         Do("pref Cash " + cash, "click MainMenu GaragePanal", "wait 0.1");
     }
 
-    static Color Paint(int car) => Find("Garage").transform.GetChild(0).GetChild(car).GetChild(0).GetComponent<MeshRenderer>().material.color;
+    static Color Paint(int car, int slot = 0) =>
+        Find("Garage").transform.GetChild(0).GetChild(car).GetChild(0).GetComponent<MeshRenderer>().materials[slot].color;
 
     [Fact]
     public void BrowseAndBuyCars()
@@ -66,7 +67,7 @@ public class GarageTests
         Do("click ModificationColor BackButton");
         Assert.Equal(Color.white, Paint(0));
         Do("click ModificationColor color 3", "click ModificationColor Purchase");
-        Assert.Equal(1, Pref("cars03"));
+        Assert.Equal(1, Pref("cars0_3"));
         Assert.Equal(3, Pref("cars0"));
         Assert.Equal(5000, Pref("Cash"));
         Assert.False(Shown("ColorBuyButton"));
@@ -84,14 +85,37 @@ public class GarageTests
         Assert.Equal(3, Pref("cars0"));
         Assert.Equal(6, Pref("cars1"));
 
-        // Back from a locked car races the last owned car in its saved colour.
-        Do("click CarSelection carcounterDra 11", "wait 0.1", "click CarSelection back", "wait 1");
+        // Car 12's colour leaves car 2's free white owned; car 5's doors come back with its body.
+        Do("pref Cash 8000", "pref Car12Unlock 12", "pref Car5Unlock 5", "wait 0.1", "click CarSelection carcounterDra 11",
+            "click ModificationColor color 5", "click ModificationColor Purchase", "click CarSelection carcounterDra 1",
+            "click ModificationColor color 1");
+        Assert.False(Shown("ColorBuyButton"));
+        Do("click CarSelection carcounterDra 4", "click ModificationColor color 3", "click ModificationColor BackButton");
+        Assert.Equal(Color.white, Get<MeshRenderer>("Door1").material.color);
+
+        // Colours 9 and 7 paint both of car 2's materials, 9 in its lavender.
+        Color lavender = Color.HSVToRGB(251f / 360f, 0.25f, 150f / 255f);
+        Do("click CarSelection carcounterDra 1", "click ModificationColor color 9", "click ModificationColor Purchase");
+        Assert.Equal(lavender, Paint(1));
+        Assert.Equal(lavender, Paint(1, 1));
+        Do("click ModificationColor color 7", "click ModificationColor Purchase");
+        Assert.Equal(Color.blue, Paint(1, 1));
+        Do("click ModificationColor color 8", "click ModificationColor BackButton");
+        Assert.Equal(Color.blue, Paint(1, 1));
+
+        // Back from a locked car races the last owned car in its saved colour, on both materials.
+        Do("click CarSelection carcounterDra 10", "wait 0.1", "click CarSelection back", "wait 1");
         ToLevel(1);
         Do("wait 0.1");
         GameObject model = Find("CarModels").transform.GetChild(1).gameObject;
         Assert.True(model.activeInHierarchy);
         Assert.False(Find("CarModels").transform.GetChild(0).gameObject.activeSelf);
-        Assert.Equal(Color.cyan, model.transform.GetChild(0).GetComponent<MeshRenderer>().material.color);
+        Assert.Equal(Color.blue, model.transform.GetChild(0).GetComponent<MeshRenderer>().materials[1].color);
+        Do("click PauseGame Paused", "wait 0.3", "click PauseGame Home", "wait 0.1", "click MainMenu GaragePanal", "wait 0.1",
+            "click ModificationColor color 9", "click CarSelection back", "wait 1");
+        ToLevel(1);
+        Do("wait 0.1");
+        Assert.Equal(lavender, Find("CarModels").transform.GetChild(1).GetChild(0).GetComponent<MeshRenderer>().materials[1].color);
     }
 
     [Fact]
@@ -107,13 +131,18 @@ public class GarageTests
         Assert.True(car.GetChild(1).gameObject.activeSelf);
         Assert.False(Shown("WheelBuyButton"));
         Do("click ModificationWheel WheeelChange 3", "click ModificationWheel Purchase", "wait 0.1");
-        Assert.Equal(1, Pref("CarNo03"));
+        Assert.Equal(1, Pref("CarNo0_3"));
         Assert.Equal(3, Pref("CarNo0"));
         Assert.Equal(0, Pref("Cash"));
         Assert.True(car.GetChild(3).gameObject.activeSelf);
         Do("click ModificationWheel WheeelChange 7", "click ModificationWheel BackButton", "wait 0.1");
         Assert.True(car.GetChild(3).gameObject.activeSelf);
         Assert.Equal(3, Pref("CarNo0"));
+
+        // Car 12's free wheel 1 is not car 2's wheel 11.
+        Do("pref Car12Unlock 12", "click CarSelection carcounterDra 11", "click CarSelection carcounterDra 1",
+            "click ModificationWheel WheeelChange 11");
+        Assert.True(Shown("WheelBuyButton"));
     }
 
     [Fact]
