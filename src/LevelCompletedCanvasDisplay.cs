@@ -22,6 +22,7 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
     public Text NearMisTXTReward;
 	public float GameTimer;
     public bool once;
+    bool counting;
     public int total;
     public float delayTimer;
     public GameObject SucessCanvas;
@@ -81,8 +82,7 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
             yield return new WaitForSeconds(0f);
             TotalTXT.text = Mathf.Min(temp, currentScore).ToString();
         }
-        // The once flag means cash is paid and the ad shown a single time, even though Update
-        // starts a new coroutine on every frame.
+        // The once flag means cash is paid and the ad shown a single time.
         if (once && temp >= currentScore)
         {
             once = false;
@@ -181,10 +181,14 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
             DisTXTReward.text = (Mathf.RoundToInt(Mathf.FloorToInt(GameTimer * 2.5f ))).ToString();
             NearMisTXTReward.text = (NearMissManager.NearMissPoints * 30 ).ToString();
 
-            // This runs every frame while the screen is up, so it starts new coroutines each
-            // frame. Only the first one to finish pays, because of the once flag.
-            StartCoroutine(totalScore(Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)));
-            StartCoroutine(score((Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text))*2));
+            // This runs every frame while the screen is up, so the count-ups start on its first
+            // frame only. The once flag lets the total pay a single time.
+            if (!counting)
+            {
+                counting = true;
+                StartCoroutine(totalScore(Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)));
+                StartCoroutine(score((Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text))*2));
+            }
            
             
 

@@ -21,6 +21,7 @@ public class LevelFailed : MonoBehaviour {
     public Text NearMisTXTReward;
     public float GameTimer;
     public bool once;
+    bool counting;
     public int total;
     public float delayTimer;
     public GameObject failedCanvas;
@@ -199,8 +200,13 @@ public class LevelFailed : MonoBehaviour {
             DisTXTReward.text = (Mathf.RoundToInt(Mathf.FloorToInt(GameTimer * 2.5f))).ToString();
             NearMisTXTReward.text = (NearMissManager.NearMissPoints * 30).ToString();
 
-            StartCoroutine(totalScore(Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)));
-            StartCoroutine(score((Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)) * 2));
+            // Both fail screens run every frame, so their count-ups start on the first frame only.
+            if (!counting)
+            {
+                counting = true;
+                StartCoroutine(totalScore(Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)));
+                StartCoroutine(score((Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)) * 2));
+            }
 
         }
 
@@ -241,8 +247,13 @@ public class LevelFailed : MonoBehaviour {
             DisTXTReward.text = (Mathf.RoundToInt(Mathf.FloorToInt(GameTimer * 1.5f))).ToString();
             NearMisTXTReward.text = (NearMissManager.NearMissPoints * 30).ToString();
 
-            StartCoroutine(totalScore(Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)));
-            StartCoroutine(score((Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)) * 2));
+            // Both fail screens run every frame, so their count-ups start on the first frame only.
+            if (!counting)
+            {
+                counting = true;
+                StartCoroutine(totalScore(Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)));
+                StartCoroutine(score((Convert.ToInt32(TimeTXTReward.text) + Convert.ToInt32(DisTXTReward.text) + Convert.ToInt32(NearMisTXTReward.text)) * 2));
+            }
          
         }
 

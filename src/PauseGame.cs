@@ -47,6 +47,7 @@ public class PauseGame : MonoBehaviour {
 	}
 
 	public void Resume(){
+		CancelInvoke ("pausadd");
 		Time.timeScale = 1;
 		if (PlayerPrefs.GetInt ("musicon") == 0) {
 						gameObject.GetComponent<AudioSource> ().Play ();

@@ -16,8 +16,8 @@ public class RewardedVideo_Admob : MonoBehaviour {
 	 
 	public string rewardedVideoID; //Admob app => video ; 
 	/// <summary>
-	/// Static, so it survives scene reloads and handlers are added to the shared ad instance only
-	/// once.
+	/// Static, so that handlers are added to the shared ad instance only once while this screen is
+	/// up; OnDestroy takes them off and clears it for the screen of the next scene load.
 	/// </summary>
 	public static bool rewardBasedEventHandlersSet = false; //false
  
@@ -39,8 +39,8 @@ public class RewardedVideo_Admob : MonoBehaviour {
 
 			rewardBasedEventHandlersSet = true;
 		
-			// Only the first Start requests an ad; later instances rely on reloads from the show
-			// and reward paths.
+			// The screen that adds the handlers requests an ad; later shows rely on reloads from
+			// the show and reward paths.
 			loadRewardVideoAd ();
 
 
@@ -150,6 +150,18 @@ public class RewardedVideo_Admob : MonoBehaviour {
 	public void HandleOnAdLeavingApplication(object sender, System.EventArgs args)
 	{
 	
+	}
+
+	void OnDestroy()
+	{
+		rewardBasedVideoAd.OnAdRewarded -= HandleOnAdRewarded;
+		rewardBasedVideoAd.OnAdClosed -= HandleOnAdClosed;
+		rewardBasedVideoAd.OnAdFailedToLoad -= HandleOnAdFailedToLoad;
+		rewardBasedVideoAd.OnAdLeavingApplication -= HandleOnAdLeavingApplication;
+		rewardBasedVideoAd.OnAdLoaded -= HandleOnAdLoaded;
+		rewardBasedVideoAd.OnAdOpening -= HandleOnAdOpening;
+		rewardBasedVideoAd.OnAdStarted -= handleOnAdStarted;
+		rewardBasedEventHandlersSet = false;
 	}
 
 	public void ResetScene()

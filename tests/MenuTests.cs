@@ -146,6 +146,7 @@ public class MenuTests
         Assert.False(Logged("log: AdsManager.ShowRewardedUnityAppLovin"));
         Do("click RewardedVideo_Admob ResetScene", "wait 0.1");
         Assert.Equal(2, Engine.Lines.FindAll(l => l == "scene: 0").Count);
+        Assert.Equal("Loading...", Text("infoText"));
     }
 
     [Fact]
