@@ -109,7 +109,7 @@ public class InstantiateTrafficCars : MonoBehaviour {
 				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9f    &&   Player.GetComponent<playerBIKEControl>().carSpeed <=   9.5f) {
 					timerrr1 = 1.2f;
 					
-				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f    &&   Player.GetComponent<playerBIKEControl>().carSpeed >=   11f) {
+				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f) {
 					timerrr1 = 0.99f;
 					
 				}
@@ -177,7 +177,7 @@ public class InstantiateTrafficCars : MonoBehaviour {
 				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9f    &&   Player.GetComponent<playerBIKEControl>().carSpeed <=   9.5f) {
 					timerrr1 = 1.4f;
 					
-				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f    &&   Player.GetComponent<playerBIKEControl>().carSpeed >=   11f) {
+				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f) {
 					timerrr1 = 0.99f;
 					
 				}
@@ -212,7 +212,7 @@ public class InstantiateTrafficCars : MonoBehaviour {
 				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9f    &&   Player.GetComponent<playerBIKEControl>().carSpeed <=   9.5f) {
 					timerrr3 = 2.49f;
 					
-				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f    &&   Player.GetComponent<playerBIKEControl>().carSpeed >=   11f) {
+				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f) {
 					timerrr3 = 1.9f;
 					
 				}
@@ -268,7 +268,7 @@ public class InstantiateTrafficCars : MonoBehaviour {
 				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9f    &&   Player.GetComponent<playerBIKEControl>().carSpeed <=   9.5f) {
 					timerrr1 = 1.5f;
 					
-				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f    &&   Player.GetComponent<playerBIKEControl>().carSpeed >=   11f) {
+				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f) {
 					timerrr1 = 0.99f;
 					
 				}
@@ -327,7 +327,7 @@ public class InstantiateTrafficCars : MonoBehaviour {
 				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9f    &&   Player.GetComponent<playerBIKEControl>().carSpeed <=   9.5f) {
 					timerrr1 = 1.9f;
 					
-				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f    &&   Player.GetComponent<playerBIKEControl>().carSpeed >=   11f) {
+				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f) {
 					timerrr1 = 0.99f;
 					
 				}
@@ -362,7 +362,7 @@ public class InstantiateTrafficCars : MonoBehaviour {
 					// group's: 1.99 s and 1.3 s against 2.49 s and 1.9 s.
 					timerrr3 = 1.99f;
 					
-				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f    &&   Player.GetComponent<playerBIKEControl>().carSpeed >=   11f) {
+				}else if(Player.GetComponent<playerBIKEControl>().carSpeed >   9.5f) {
 					timerrr3 = 1.3f;
 					
 				}

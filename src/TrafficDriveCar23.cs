@@ -130,18 +130,18 @@ public class TrafficDriveCar23 : MonoBehaviour {
         RaycastHit hit;
         Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
 
-        // Looks 15 units ahead. When the ray hits nothing, iswayclear keeps its last value.
+        // Looks 15 units ahead. When the ray hits nothing, the way is clear.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 15))
         {
             if (hit.transform.tag == "Player")
             {
-                iswayclear = false;
-                // A stored 0 turns sound on. The horn repeats every physics step while the player
-                // is in the ray.
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                // A stored 0 turns sound on. The horn sounds once, on the step the player blocks
+                // the way.
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                     gameObject.GetComponent<AudioSource>().PlayOneShot(impact, 0.2F);
                 }
+                iswayclear = false;
             }
             else
             if (hit.transform.tag != "Traffic" || hit.transform.tag != "Player" || hit.transform.tag == null)
@@ -150,6 +150,10 @@ public class TrafficDriveCar23 : MonoBehaviour {
             }
 
 
+        }
+        else
+        {
+            iswayclear = true;
         }
     }
 

@@ -60,6 +60,7 @@ public class TrafficDriveCar43 : MonoBehaviour {
     public void StopCar()
     {
         gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+        isCrashed = true;
     }
 	// Update is called once per frame
 	void Update () {
@@ -186,17 +187,17 @@ public class TrafficDriveCar43 : MonoBehaviour {
         RaycastHit hit;
         Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
 
-        // Looks 100 units ahead. When the ray hits nothing, iswayclear keeps its last value.
+        // Looks 100 units ahead. When the ray hits nothing, the way is clear.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 100))
         {
             if (hit.transform.tag == "Player")
             {
-                iswayclear = false;
                 isHeadlights = true;
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                     gameObject.GetComponent<AudioSource>().PlayOneShot(impact, 0.2F);
                 }
+                iswayclear = false;
              
             }
             else
@@ -204,6 +205,10 @@ public class TrafficDriveCar43 : MonoBehaviour {
             {
                 iswayclear = true;
             }
+        }
+        else
+        {
+            iswayclear = true;
         }
     }
 

@@ -142,8 +142,7 @@ public class TrafficDriveCar54 : MonoBehaviour
         }
         RaycastHit hit;
         Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
-        // A miss leaves iswayclear unchanged, so a car stopped by the player waits until the ray
-        // hits something else.
+        // Anything but the player in the ray, or nothing, clears the way.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 15))
         {
             Debug.Log(hit.transform.name);
@@ -151,20 +150,24 @@ public class TrafficDriveCar54 : MonoBehaviour
             if (hit.transform.tag == "Player")
             {
                 
-                iswayclear = false;
                 // GetInt returns 0 for a missing key, so the sound plays unless musicon is
                 // non-zero.
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                     gameObject.GetComponent<AudioSource>().PlayOneShot(impact, 0.2f);
 
                 }
+                iswayclear = false;
             }
             else if (hit.transform.tag == "Traffic" || hit.transform.tag != "Player" || hit.transform.tag == null)
             {
                 
                 iswayclear = true;
             }
+        }
+        else
+        {
+            iswayclear = true;
         }
     }
 }

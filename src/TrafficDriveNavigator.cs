@@ -60,12 +60,13 @@ public class TrafficDriveNavigator : MonoBehaviour
     }
 
     /// <summary>
-    /// This freezes every Rigidbody position and rotation axis. It leaves isCrashed and iswayclear,
-    /// which gate the scripted movement, as they are.
+    /// This freezes every Rigidbody position and rotation axis, and isCrashed stops the scripted
+    /// movement.
     /// </summary>
     public void StopCar()
     {
         gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+        isCrashed = true;
     }
 
     void Update()
@@ -188,8 +189,8 @@ public class TrafficDriveNavigator : MonoBehaviour
         }
         RaycastHit hit;
         Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
-        // The ray looks 100 units ahead. A miss leaves iswayclear unchanged, so a car stopped by
-        // the player waits until the ray hits something else.
+        // The ray looks 100 units ahead. Anything but the player in it, or nothing, clears the
+        // way.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 100))
         {
 
@@ -200,19 +201,23 @@ public class TrafficDriveNavigator : MonoBehaviour
             {
 
                 isHeadlights = true;
-                iswayclear = false;
 
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                     gameObject.GetComponent<AudioSource>().PlayOneShot(impact, 0.2f);
 
                 }
+                iswayclear = false;
             }
             else if (hit.transform.tag == "Traffic" || hit.transform.tag != "Player" || hit.transform.tag == null )
             {
               
                 iswayclear = true;
             }
+        }
+        else
+        {
+            iswayclear = true;
         }
     }
 }

@@ -69,9 +69,9 @@ public class TrafficDriveTaxi2A : MonoBehaviour
     }
     public void StopCar()
     {
-        // This freezes every Rigidbody axis but leaves isCrashed and iswayclear, which gate the
-        // scripted movement, unchanged.
+        // This freezes every Rigidbody axis, and isCrashed stops the scripted movement.
         gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+        isCrashed = true;
     }
     void Update()
     {
@@ -194,8 +194,8 @@ public class TrafficDriveTaxi2A : MonoBehaviour
         }
         RaycastHit hit;
         Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
-        // The ray looks 100 units ahead. A miss leaves iswayclear unchanged, so a car stopped by
-        // the player waits until the ray hits something else.
+        // The ray looks 100 units ahead. Anything but the player in it, or nothing, clears the
+        // way.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 100))
         {
 
@@ -205,18 +205,22 @@ public class TrafficDriveTaxi2A : MonoBehaviour
             if (hit.transform.tag == "Player")
             {
                 isHeadlights = true;
-                iswayclear = false;
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                     gameObject.GetComponent<AudioSource>().PlayOneShot(impact, 0.2f);
 
                 }
+                iswayclear = false;
             }
             else if (hit.transform.tag == "Traffic" || hit.transform.tag != "Player" || hit.transform.tag == null )
             {
               
                 iswayclear = true;
             }
+        }
+        else
+        {
+            iswayclear = true;
         }
     }
 }

@@ -141,26 +141,29 @@ public class TrafficDriveTrafficCar004 : MonoBehaviour
         }
         RaycastHit hit;
         Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
-        // A miss leaves iswayclear unchanged, so a car stopped by the player waits until the ray
-        // hits something else.
+        // Anything but the player in the ray, or nothing, clears the way.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 15))
         {
             
             //Using tags based on RaycastHit, mainly hit.transform.tag. 
             if (hit.transform.tag == "Player")
             {
-                iswayclear = false;
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(impact, 0.2f);
 
                 }
+                iswayclear = false;
             }
             else if (hit.transform.tag == "Traffic" || hit.transform.tag != "Player" || hit.transform.tag == null)
             {
                 
                 iswayclear = true;
             }
+        }
+        else
+        {
+            iswayclear = true;
         }
     }
 }

@@ -153,22 +153,26 @@ public class TrafficDriveTrafficCar009 : MonoBehaviour
 
 
             // The car stays stopped while the player is within 15 units ahead, and the clip plays
-            // again on each fixed step the ray keeps hitting the player.
+            // on the step the player blocks the way.
             if (hit.transform.tag == "Player")
             {
-                iswayclear = false;
                 // GetInt returns 0 for a missing key, so the clip plays until "musicon" holds
                 // another value.
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                     GetComponent<AudioSource>().PlayOneShot(impact, .2f);
                 }
+                iswayclear = false;
 
             }
             else if (hit.transform.tag != "Traffic" || hit.transform.tag != "Player" || hit.transform.tag == null)
             {
                 iswayclear = true;
             }
+        }
+        else
+        {
+            iswayclear = true;
         }
     }
 }

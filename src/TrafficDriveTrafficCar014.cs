@@ -66,9 +66,10 @@ public class TrafficDriveTrafficCar014 : MonoBehaviour
     }
     public void StopCar()
     {
-        // Constraints restrict only the physics simulation; the direct transform writes in Update
-        // and FixedUpdate still move the car.
+        // Constraints restrict only the physics simulation; isCrashed stops the direct transform
+        // writes of FixedUpdate.
         GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+        isCrashed = true;
     }
     void Update()      // Update is called once per frame
     {
@@ -196,21 +197,24 @@ public class TrafficDriveTrafficCar014 : MonoBehaviour
             if (hit.transform.tag == "Player")
             {
                 isHeadlights = true;
-                iswayclear = false;
                 // GetInt returns 0 for a missing key, so the clip plays until "musicon" holds
                 // another value.
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                     GetComponent<AudioSource>().PlayOneShot(impact, .25f);
                 }
+                iswayclear = false;
 
             }
             else if (hit.transform.tag != "Traffic" || hit.transform.tag != "Player" || hit.transform.tag == null)
             {
-                // Any hit other than the player resumes driving; if the ray hits nothing, the car
-                // keeps its last state.
+                // Any hit other than the player resumes driving, as does a miss.
                 iswayclear = true;
             }
+        }
+        else
+        {
+            iswayclear = true;
         }
 
     }

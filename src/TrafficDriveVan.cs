@@ -149,25 +149,28 @@ public class TrafficDriveVan : MonoBehaviour
 
 
             // The van stays stopped while the player is within 15 units ahead, and the clip plays
-            // on each fixed step the ray keeps hitting the player.
+            // on the step the player blocks the way.
             if (hit.transform.tag == "Player")
             {
-                iswayclear = false;
                 // GetInt returns 0 for a missing key, so the clip plays until "musicon" holds
                 // another value.
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                     GetComponent<AudioSource>().PlayOneShot(impact, 0.20f);
                 }
+                iswayclear = false;
 
 
             }
             else if (hit.transform.tag != "Traffic" || hit.transform.tag != "Player" || hit.transform.tag == null)
             {
-                // Any hit other than the player resumes driving; if the ray hits nothing, the van
-                // keeps its last state.
+                // Any hit other than the player resumes driving, as does a miss.
                 iswayclear = true;
             }
+        }
+        else
+        {
+            iswayclear = true;
         }
     }
 }

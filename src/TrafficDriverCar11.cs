@@ -126,9 +126,10 @@ public class TrafficDriverCar11 : MonoBehaviour
     }
     public void StopCar()
     {
-        // Constraints restrict only the physics simulation; the direct transform writes still move
-        // the car.
+        // Constraints restrict only the physics simulation; isCrashed stops the direct transform
+        // writes.
         GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+        isCrashed = true;
     }
 
 
@@ -202,23 +203,26 @@ public class TrafficDriverCar11 : MonoBehaviour
             // clears isHeadlights.
             if (hit.transform.tag == "Player")
             {
-                iswayclear = false;
                 isHeadlights = true;
                 // GetInt returns 0 for a missing key, so the clip plays until "musicon" holds
                 // another value.
-                if (PlayerPrefs.GetInt("musicon") == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon") == 0)
                 {
                     GetComponent<AudioSource>().PlayOneShot(impact, 0.20f);
                 }
+                iswayclear = false;
 
             }
             else if (hit.transform.tag != "Player" || hit.transform.tag == null)
             {
-                // Any hit other than the player resumes driving; if the ray hits nothing, the car
-                // keeps its last state.
+                // Any hit other than the player resumes driving, as does a miss.
                 iswayclear = true;
             }
 
+        }
+        else
+        {
+            iswayclear = true;
         }
 
     }

@@ -112,13 +112,18 @@ public class TrafficDriverTrafficCars : MonoBehaviour {
         {
             if (shootHit.transform.tag == "Player")
             {
-                iswayclear = false; if (PlayerPrefs.GetInt("musicon")  == 0)
+                if (iswayclear && PlayerPrefs.GetInt("musicon")  == 0)
                 GetComponent<AudioSource>().PlayOneShot(impact, 0.2f);
+                iswayclear = false;
             }
             else  if(shootHit.transform.tag != "Traffic" || shootHit.transform.tag != "Player" || shootHit.transform.tag==null)
             { 
                 iswayclear = true;
             }
+        }
+        else
+        {
+            iswayclear = true;
         }
 	}
 }

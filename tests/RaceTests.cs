@@ -79,6 +79,23 @@ public class RaceTests
         Drive(2);
         Assert.True(car.GetComponent<Transform>() == null || !Engine.Objects.Contains(car));
 
+        // Every traffic car stopped by the player drives on once the player leaves its ray.
+        Start();
+        ToLevel(1);
+        foreach (GameObject prefab in Get<InstantiateTrafficCars>("InstantiateTrafficCars").TrafficCars)
+        {
+            GameObject copy = UnityEngine.Object.Instantiate(prefab, Player.position - new Vector3(0, 0, 12), Quaternion.identity);
+            MonoBehaviour copyDriver = copy.GetComponents<MonoBehaviour>().Single(m => !(m is NearMiss));
+            Func<bool> clear = () => (bool)copyDriver.GetType().GetField("iswayclear").GetValue(copyDriver);
+            Do("wait 0.1");
+            Assert.False(clear(), copyDriver.GetType().Name);
+            Player.position += new Vector3(6, 0, 0);
+            Do("wait 0.1");
+            Assert.True(clear(), copyDriver.GetType().Name);
+            UnityEngine.Object.Destroy(copy);
+            Player.position -= new Vector3(6, 0, 0);
+        }
+
         Start();
         ToEndless(2);
         Do("click Player HoldDown");
