@@ -19,7 +19,7 @@ public class GameMode : MonoBehaviour {
 	/// <summary>
 	/// Carrer sets this to 1 and EndLess sets it to 2. It is static, so it outlives this object.
 	/// </summary>
-	public static int modessssss;
+	public static int SelectedMode;
 
 	// Use this for initialization
 	void Start () {
@@ -48,8 +48,7 @@ public class GameMode : MonoBehaviour {
 
 	public void Carrer()
 	{
-		modessssss = 1;
-		modessssss = 1;
+		SelectedMode = 1;
 		Levels.SetActive (true);
 		mode.SetActive (false);
 		GetComponent<AudioSource> ().Play ();
@@ -58,10 +57,9 @@ public class GameMode : MonoBehaviour {
 	}
 
 	public void EndLess(){
-		modessssss = 2;
+		SelectedMode = 2;
 		TrafficDriverLevelSelection.levelNumber = 0;
 		environment.SetActive (true);
-		modessssss = 2;
 		mode.SetActive (false);
 		GetComponent<AudioSource> ().Play ();
 		AdsManager.Instance.ShowBannerAtBottomRight ();

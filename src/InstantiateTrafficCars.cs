@@ -50,8 +50,8 @@ public class InstantiateTrafficCars : MonoBehaviour {
 		// to be neither failed nor ended.
 		if (readycounter.isGameStarted) {
 		// First level group: levels 1, 4, 7 … 31 listed one by one, every multiple of 3, or any
-		// level when GameMode.modessssss is 2.
-		if(TrafficDriverLevelSelection.levelNumber ==1 ||TrafficDriverLevelSelection.levelNumber ==4 ||TrafficDriverLevelSelection.levelNumber ==7 ||TrafficDriverLevelSelection.levelNumber ==10 ||TrafficDriverLevelSelection.levelNumber ==13 ||TrafficDriverLevelSelection.levelNumber ==16 ||TrafficDriverLevelSelection.levelNumber ==19 ||TrafficDriverLevelSelection.levelNumber ==22 ||TrafficDriverLevelSelection.levelNumber ==25 ||TrafficDriverLevelSelection.levelNumber ==28 ||TrafficDriverLevelSelection.levelNumber ==31 || TrafficDriverLevelSelection.levelNumber % 3 == 0 || GameMode.modessssss == 2){
+		// level when GameMode.SelectedMode is 2.
+		if(TrafficDriverLevelSelection.levelNumber ==1 ||TrafficDriverLevelSelection.levelNumber ==4 ||TrafficDriverLevelSelection.levelNumber ==7 ||TrafficDriverLevelSelection.levelNumber ==10 ||TrafficDriverLevelSelection.levelNumber ==13 ||TrafficDriverLevelSelection.levelNumber ==16 ||TrafficDriverLevelSelection.levelNumber ==19 ||TrafficDriverLevelSelection.levelNumber ==22 ||TrafficDriverLevelSelection.levelNumber ==25 ||TrafficDriverLevelSelection.levelNumber ==28 ||TrafficDriverLevelSelection.levelNumber ==31 || TrafficDriverLevelSelection.levelNumber % 3 == 0 || GameMode.SelectedMode == 2){
 			// This group stops spawning once LevelClearedEnd.isGameComp is set; the second group
 			// checks isNoNearMiss instead.
 			if(!playerBIKEControl.isLevelFailed && !LevelClearedEnd.isGameComp){

@@ -60,13 +60,13 @@ public class LevelClearedEnd : MonoBehaviour {
 
 
     /// <summary>
-    /// Only "Player"-tagged colliders count, and only when GameMode.modessssss is 1. The trigger
+    /// Only "Player"-tagged colliders count, and only when GameMode.SelectedMode is 1. The trigger
     /// only wins levels 1, 4, 7 … 31 and any multiple of 3. Near-miss levels such as 2 or 5 ignore
     /// it.
     /// </summary>
     public void OnTriggerEnter(Collider col)
     {
-        if (col.gameObject.tag == "Player" && GameMode.modessssss == 1)
+        if (col.gameObject.tag == "Player" && GameMode.SelectedMode == 1)
             {
                 // The "% 3 == 0" test also takes in 3, 6, 9 and so on. So level 20 falls in no
                 // branch here, because it is not a multiple of 3 and not in the list.

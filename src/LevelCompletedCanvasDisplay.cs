@@ -7,7 +7,7 @@ using System;
 
 /// <summary>
 /// Shows the win screen, counts up two scores and pays the total into CarSelection.cash. It only
-/// acts in GameMode.modessssss 1, after LevelClearedEnd sets both isGameComp and gameWin.
+/// acts in GameMode.SelectedMode 1, after LevelClearedEnd sets both isGameComp and gameWin.
 /// </summary>
 public class LevelCompletedCanvasDisplay : MonoBehaviour {
     public GameObject gameplayButtons;
@@ -158,13 +158,13 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
     void  Update()
     {
         // The 2-second delayTimer only counts down once LevelClearedEnd reports a win.
-        if (LevelClearedEnd.isGameComp && LevelClearedEnd.gameWin && GameMode.modessssss == 1) 
+        if (LevelClearedEnd.isGameComp && LevelClearedEnd.gameWin && GameMode.SelectedMode == 1) 
         {
             delayTimer -= Time.deltaTime;
             gameplayButtons.SetActive(false);
         }
 
-        if (LevelClearedEnd.isGameComp && delayTimer <= 0 && LevelClearedEnd.gameWin && GameMode.modessssss == 1)
+        if (LevelClearedEnd.isGameComp && delayTimer <= 0 && LevelClearedEnd.gameWin && GameMode.SelectedMode == 1)
         {
             
             SucessCanvas.SetActive(true);

@@ -222,7 +222,7 @@ public class LevelFailed : MonoBehaviour {
      
         // Any level number of 1 or more passes this test. The clock stops on a fail, a timer run
         // or a missed near-miss target.
-        if (TrafficDriverLevelSelection.levelNumber >= 1 || GameMode.modessssss == 1 || GameMode.modessssss == 2)
+        if (TrafficDriverLevelSelection.levelNumber >= 1 || GameMode.SelectedMode == 1 || GameMode.SelectedMode == 2)
         {
             if (!playerBIKEControl.isLevelFailed && !TimeForLevel.isTimerLevel && !LevelClearedEnd.isNoNearMiss)
             {

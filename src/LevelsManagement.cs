@@ -22,9 +22,9 @@ public class LevelsManagement : MonoBehaviour {
 
     void Start ()
     { //	unity start returns void
-        // When GameMode.modessssss is 1, the random pick overwrites the stored environment choice.
+        // When GameMode.SelectedMode is 1, the random pick overwrites the stored environment choice.
         // For any other mode the earlier selection is kept.
-        if (GameMode.modessssss == 1) { //	if condition to set random environment on the play of game mode
+        if (GameMode.SelectedMode == 1) { //	if condition to set random environment on the play of game mode
             EnvironmentSelection.SelectedEnvironment = rand;
         }
         // Only values 1 to 3 change anything. Any other value leaves city, jungle and desert as

@@ -18,7 +18,7 @@ public class TimeForLevel : MonoBehaviour
     private void Start()
     {
         // Only mode 1 is timed. Mode 2 hides the timer display.
-        if (GameMode.modessssss == 1)
+        if (GameMode.SelectedMode == 1)
         {
             isTimerLevel = false;
             // The blink cycle starts in the "in" state with 3 seconds to run.
@@ -74,7 +74,7 @@ public class TimeForLevel : MonoBehaviour
                 timer = 240;
             }
         }
-        if (GameMode.modessssss == 2)
+        if (GameMode.SelectedMode == 2)
         {
             Timesss.SetActive(false);
         }
@@ -82,7 +82,7 @@ public class TimeForLevel : MonoBehaviour
 
     void Update()
     {
-        if (readycounter.isGameStarted && GameMode.modessssss == 1)
+        if (readycounter.isGameStarted && GameMode.SelectedMode == 1)
         {
             // The blink phase shows "in" from 3 down to 0 and "out" from 0 to -5, then restarts at
             // 3, giving an 8-second cycle.

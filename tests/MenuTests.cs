@@ -64,11 +64,11 @@ public class MenuTests
     {
         Start();
         Do("click MainMenu Play", "click GameMode Carrer");
-        Assert.Equal(1, GameMode.modessssss);
+        Assert.Equal(1, GameMode.SelectedMode);
         Assert.True(Shown("TrafficDriverLevelSelection"));
         Assert.False(Shown("GameMode"));
         Do("click TrafficDriverLevelSelection back", "click GameMode EndLess");
-        Assert.Equal(2, GameMode.modessssss);
+        Assert.Equal(2, GameMode.SelectedMode);
         Assert.True(Shown("EnvironmentSelection"));
 
         Start();
