@@ -28,7 +28,7 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
     public GameObject SucessCanvas;
     public static bool iscompletecheck;
 
-   public static int sucessss = 0;
+   public static int success = 0;
 
    
 
@@ -38,7 +38,7 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
         once = true;
         SucessCanvas.SetActive(false);
         AdsManager.Instance.HideBanner();
-         sucessss = 0;
+         success = 0;
         delayTimer = 2f;
     }
 
@@ -207,14 +207,14 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
     }
 
     /// <summary>
-    /// iscompletecheck and sucessss are static, so they carry over into the scene that is loaded
+    /// iscompletecheck and success are static, so they carry over into the scene that is loaded
     /// next.
     /// </summary>
     public void NextLevel()
     {
          iscompletecheck = true;
         Application.LoadLevel(1);
-        sucessss = 1;
+        success = 1;
       
       
         
