@@ -9,7 +9,7 @@ public class ModificationWheel : MonoBehaviour {
 	public int WheelPrice;
 	public GameObject notenoughCash;
 	public bool isCarWheel;
-	public static ModificationWheel newsInstance;
+	public static ModificationWheel instance;
 
 	public GameObject[] tyres1;
 	public GameObject[] tyres2;
@@ -29,7 +29,7 @@ public class ModificationWheel : MonoBehaviour {
 
 	void Start()
 	{
-		newsInstance = this;
+		instance = this;
 		WheelPrice = 2000;
 		priceText.text = " $ " + WheelPrice.ToString();
 		notenoughCash.SetActive(false);
