@@ -44,7 +44,7 @@ public class SkyboxChanger : MonoBehaviour {
 
 		// Runs after the random pick, so a weather choice of 1 to 3 overrides it; other values
 		// leave the earlier setup.
-		if (WheatherSelection.SelectedWeahther == 1)
+		if (WheatherSelection.SelectedWeather == 1)
 		{
 			RenderSettings.skybox = noon;
 
@@ -52,7 +52,7 @@ public class SkyboxChanger : MonoBehaviour {
 			NightLights.SetActive(false);
 		}
 
-		if (WheatherSelection.SelectedWeahther == 2)
+		if (WheatherSelection.SelectedWeather == 2)
 		{
 			Lights.SetActive(false);
 			NightLights.SetActive(false);
@@ -60,7 +60,7 @@ public class SkyboxChanger : MonoBehaviour {
 			RenderSettings.skybox = Evening;
 		}
 
-		if (WheatherSelection.SelectedWeahther == 3)
+		if (WheatherSelection.SelectedWeather == 3)
 		{
 			RenderSettings.skybox = Night;
 			NightLights.SetActive(true);

@@ -127,7 +127,7 @@ public class TrafficDriverLevelSelection : MonoBehaviour
         EnvironmentSelection.SelectedEnvironment = UnityEngine.Random.Range(1, 2);
         // The int overload of Random.Range excludes its upper bound, so weather comes out as 1 or
         // 2.
-        WheatherSelection.SelectedWeahther = UnityEngine.Random.Range(1, 3);
+        WheatherSelection.SelectedWeather = UnityEngine.Random.Range(1, 3);
         WaysSelectionEndLess.SelectedWay = UnityEngine.Random.Range(1, 2);
         instrutions.SetActive(true);
         AdsManager.Instance.ShowBannerAtTopLeft();

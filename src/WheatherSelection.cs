@@ -6,11 +6,11 @@ using UnityEngine;
 /// </summary>
 public class WheatherSelection : MonoBehaviour {
 
-	public static int SelectedWeahther;
+	public static int SelectedWeather;
 	public GameObject ways;
 
-	public void ChooseWheather (int wheather) {
-		SelectedWeahther = wheather;
+	public void ChooseWheather (int weather) {
+		SelectedWeather = weather;
 		ways.SetActive (true);
 	}
 }

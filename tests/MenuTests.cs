@@ -113,7 +113,7 @@ public class MenuTests
         Assert.True(Shown("WheatherSelection"));
         Assert.Equal(2, EnvironmentSelection.SelectedEnvironment);
         Do("click WheatherSelection ChooseWheather 3");
-        Assert.Equal(3, WheatherSelection.SelectedWeahther);
+        Assert.Equal(3, WheatherSelection.SelectedWeather);
         Assert.True(Shown("WaysSelectionEndLess"));
         Do("click WaysSelectionEndLess ChooseWay 2", "wait 0.1");
         Assert.Equal(2, WaysSelectionEndLess.SelectedWay);

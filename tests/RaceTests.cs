@@ -116,8 +116,8 @@ public class RaceTests
         Assert.False(Find("Section2").transform.GetChild(0).gameObject.activeSelf);
         Assert.Equal(1, new[] { "City", "Jungle", "Desert" }.Count(Shown));
         Assert.Equal(Get<LevelsManagement>("LevelsManagement").rand, EnvironmentSelection.SelectedEnvironment);
-        Assert.Equal(WheatherSelection.SelectedWeahther == 1, Shown("Lights"));
-        Assert.Same(WheatherSelection.SelectedWeahther == 1 ? Get<SkyboxChanger>("SkyboxChanger").noon : Get<SkyboxChanger>("SkyboxChanger").Evening, RenderSettings.skybox);
+        Assert.Equal(WheatherSelection.SelectedWeather == 1, Shown("Lights"));
+        Assert.Same(WheatherSelection.SelectedWeather == 1 ? Get<SkyboxChanger>("SkyboxChanger").noon : Get<SkyboxChanger>("SkyboxChanger").Evening, RenderSettings.skybox);
         Assert.False(Shown("rain"));
         Assert.False(Shown("snow"));
 
