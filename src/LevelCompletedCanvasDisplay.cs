@@ -48,42 +48,41 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
     /// </summary>
     IEnumerator totalScore(int currentScore)
     {
-        float wait = (currentScore <= 100) ? 0.001f : 0f;
-        int temp = 0;
-        while (temp <= currentScore)
+        int counted = 0;
+        while (counted <= currentScore)
         {
            
             if ( currentScore <= 100)
             {
-                temp += 2;
+                counted += 2;
             }
 
             if (currentScore > 100 && currentScore <= 500)
             {
-               temp += 5;
+               counted += 5;
             }
 
             if (currentScore > 500 && currentScore <= 1000)
             {
-                temp += 7;
+                counted += 7;
             }
 
             if (currentScore > 1000 && currentScore <= 3000)
             {
-                temp += 14;
+                counted += 14;
             }
 
             if (currentScore > 3000) 
             {
-                temp += 25;
+                counted += 25;
             }
 
         
             yield return new WaitForSeconds(0f);
-            TotalTXT.text = Mathf.Min(temp, currentScore).ToString();
+            TotalTXT.text = Mathf.Min(counted, currentScore).ToString();
         }
         // The once flag means cash is paid and the ad shown a single time.
-        if (once && temp >= currentScore)
+        if (once && counted >= currentScore)
         {
             once = false;
             CarSelection.cash += Convert.ToInt32(TotalTXT.text);
@@ -101,51 +100,50 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
     /// </summary>
     IEnumerator score(int currentScore)
     {
-        float wait = (currentScore <= 100) ? 0.001f : 0f;
-        int temp = 0;
-        while (temp <= currentScore)
+        int counted = 0;
+        while (counted <= currentScore)
         {
             if (currentScore <= 100)
             {
-                temp += 2;
+                counted += 2;
             }
 
             if (currentScore > 100 && currentScore <= 500)
             {
-                temp += 5;
+                counted += 5;
             }
 
             if (currentScore > 500 && currentScore <= 1000)
             {
-                temp += 7;
+                counted += 7;
             }
 
             if (currentScore > 1000 && currentScore <= 3000)
             {
-                temp += 14;
+                counted += 14;
             }
 
             if (currentScore > 3000)
             {
-                temp += 25;
+                counted += 25;
             }
 
-            if (!gameObject.GetComponent<AudioSource>().isPlaying && temp < currentScore)
+            if (!gameObject.GetComponent<AudioSource>().isPlaying && counted < currentScore)
             {
                 gameObject.GetComponent<AudioSource>().Play();
             }
 
-            if (gameObject.GetComponent<AudioSource>().isPlaying && temp >= currentScore)
+            if (gameObject.GetComponent<AudioSource>().isPlaying && counted >= currentScore)
             {
                 gameObject.GetComponent<AudioSource>().Stop();
             }
 
             yield return new WaitForSeconds(0f);
-            ScoreTXT.text = Mathf.Min(temp, currentScore).ToString();
+            ScoreTXT.text = Mathf.Min(counted, currentScore).ToString();
            
         }
 
-        if (gameObject.GetComponent<AudioSource>().isPlaying && temp >= currentScore)
+        if (gameObject.GetComponent<AudioSource>().isPlaying && counted >= currentScore)
         {
             gameObject.GetComponent<AudioSource>().Stop();
         }
@@ -178,7 +176,7 @@ public class LevelCompletedCanvasDisplay : MonoBehaviour {
             // Rewards are 2 per second, floor(seconds × 2.5) for distance and 30 per near miss.
             // For 40 s and 3 misses that is 80 + 100 + 90 = 270.
             TimeTXTReward.text = (Mathf.FloorToInt(GameTimer)*2).ToString();
-            DisTXTReward.text = (Mathf.RoundToInt(Mathf.FloorToInt(GameTimer * 2.5f ))).ToString();
+            DisTXTReward.text = (Mathf.FloorToInt(GameTimer * 2.5f )).ToString();
             NearMisTXTReward.text = (NearMissManager.NearMissPoints * 30 ).ToString();
 
             // This runs every frame while the screen is up, so the count-ups start on its first

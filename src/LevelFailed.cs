@@ -54,41 +54,40 @@ public class LevelFailed : MonoBehaviour {
 
     IEnumerator totalScore(int currentScore)
     {
-        float wait = (currentScore <= 100) ? 0.001f : 0f;
-        int temp = 0;
-        while (temp <= currentScore)
+        int counted = 0;
+        while (counted <= currentScore)
         {
 
             if (currentScore <= 100)
             {
-                temp += 2;
+                counted += 2;
             }
 
             if (currentScore > 100 && currentScore <= 500)
             {
-                temp += 5;
+                counted += 5;
             }
 
             if (currentScore > 500 && currentScore <= 1000)
             {
-                temp += 7;
+                counted += 7;
             }
 
             if (currentScore > 1000 && currentScore <= 3000)
             {
-                temp += 14;
+                counted += 14;
             }
 
             if (currentScore > 3000)
             {
-                temp += 25;
+                counted += 25;
             }
 
             yield return new WaitForSeconds(0f);
-            TotalTXT.text = Mathf.Min(temp, currentScore).ToString();
+            TotalTXT.text = Mathf.Min(counted, currentScore).ToString();
         }
         // Cash is paid once, like on the win screen, but no ad is shown here.
-        if (once &&  temp >= currentScore)
+        if (once &&  counted >= currentScore)
         {
             once = false;
             CarSelection.cash += Convert.ToInt32(TotalTXT.text );
@@ -101,49 +100,48 @@ public class LevelFailed : MonoBehaviour {
 
     IEnumerator score(int currentScore)
     {
-        float wait = (currentScore <= 100) ? 0.001f : 0f;
-        int temp = 0;
-        while (temp <= currentScore)
+        int counted = 0;
+        while (counted <= currentScore)
         {
             if (currentScore <= 100)
             {
-                temp += 2;
+                counted += 2;
             }
 
             if (currentScore > 100 && currentScore <= 500)
             {
-                temp += 5;
+                counted += 5;
             }
 
             if (currentScore > 500 && currentScore <= 1000)
             {
-                temp += 7;
+                counted += 7;
             }
 
             if (currentScore > 1000 && currentScore <= 3000)
             {
-                temp += 14;
+                counted += 14;
             }
 
             if (currentScore > 3000)
             {
-                temp += 25;
+                counted += 25;
             }
 
-            if (!gameObject.GetComponent<AudioSource>().isPlaying && temp < currentScore)
+            if (!gameObject.GetComponent<AudioSource>().isPlaying && counted < currentScore)
             {
                 gameObject.GetComponent<AudioSource>().Play();
             }
 
-            if(gameObject.GetComponent<AudioSource>().isPlaying && temp >= currentScore)
+            if(gameObject.GetComponent<AudioSource>().isPlaying && counted >= currentScore)
             {
                 gameObject.GetComponent<AudioSource>().Stop();
             }
             yield return new WaitForSeconds(0f);
-            ScoreTXT.text = Mathf.Min(temp, currentScore).ToString();
+            ScoreTXT.text = Mathf.Min(counted, currentScore).ToString();
         }
 
-        if (gameObject.GetComponent<AudioSource>().isPlaying && temp >= currentScore)
+        if (gameObject.GetComponent<AudioSource>().isPlaying && counted >= currentScore)
         {
             gameObject.GetComponent<AudioSource>().Stop();
         }
@@ -197,7 +195,7 @@ public class LevelFailed : MonoBehaviour {
             crashScreen.SetActive(false);
 
             TimeTXTReward.text = (Mathf.FloorToInt(GameTimer) * 2).ToString();
-            DisTXTReward.text = (Mathf.RoundToInt(Mathf.FloorToInt(GameTimer * 2.5f))).ToString();
+            DisTXTReward.text = (Mathf.FloorToInt(GameTimer * 2.5f)).ToString();
             NearMisTXTReward.text = (NearMissManager.NearMissPoints * 30).ToString();
 
             // Both fail screens run every frame, so their count-ups start on the first frame only.
@@ -244,7 +242,7 @@ public class LevelFailed : MonoBehaviour {
             crashScreen.SetActive(false);
 
             TimeTXTReward.text = (Mathf.FloorToInt(GameTimer) *1).ToString();
-            DisTXTReward.text = (Mathf.RoundToInt(Mathf.FloorToInt(GameTimer * 1.5f))).ToString();
+            DisTXTReward.text = (Mathf.FloorToInt(GameTimer * 1.5f)).ToString();
             NearMisTXTReward.text = (NearMissManager.NearMissPoints * 30).ToString();
 
             // Both fail screens run every frame, so their count-ups start on the first frame only.
