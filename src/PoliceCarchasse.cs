@@ -26,37 +26,37 @@ public class PoliceCarchasse : MonoBehaviour {
 		tyres[3].gameObject.transform.Rotate(0f, 0f, 0f);
 		// Slider length per chase level; any other level keeps the maximum set in the scene.
 		if (TrafficDriverLevelSelection.levelNumber == 3) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 2143.814f;
+			Carslid.maxValue = 2143.814f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 6) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 2521.59f;
+			Carslid.maxValue = 2521.59f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 9) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 3116.59f;
+			Carslid.maxValue = 3116.59f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 12) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 3714.989f;
+			Carslid.maxValue = 3714.989f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 15) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 4657.965f;
+			Carslid.maxValue = 4657.965f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 18) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 5166.455f;
+			Carslid.maxValue = 5166.455f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 21) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 6170.036f;
+			Carslid.maxValue = 6170.036f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 24) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 7679.469f;
+			Carslid.maxValue = 7679.469f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 27) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 8294.632f;
+			Carslid.maxValue = 8294.632f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 30) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 9015.457f;
+			Carslid.maxValue = 9015.457f;
 		}
 		if (TrafficDriverLevelSelection.levelNumber == 33) {
-			Carslid.GetComponent<UnityEngine.UI.Slider>().maxValue = 9544.308f;
+			Carslid.maxValue = 9544.308f;
 		}
 	
 	}
