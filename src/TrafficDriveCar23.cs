@@ -128,7 +128,6 @@ public class TrafficDriveCar23 : MonoBehaviour {
 
 
         RaycastHit hit;
-        Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
 
         // Looks 15 units ahead. When the ray hits nothing, the way is clear.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 15))

@@ -185,7 +185,6 @@ public class TrafficDriveCar43 : MonoBehaviour {
         }
    
         RaycastHit hit;
-        Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
 
         // Looks 100 units ahead. When the ray hits nothing, the way is clear.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 100))

@@ -143,7 +143,6 @@ public class TrafficDrivePickUp3C : MonoBehaviour
             }
         }
         RaycastHit hit;
-        Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
         // Anything but the player in the ray, or nothing, clears the way.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 15))
         {

@@ -193,7 +193,6 @@ public class TrafficDriveTaxi2A : MonoBehaviour
             }
         }
         RaycastHit hit;
-        Ray ray = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
         // The ray looks 100 units ahead. Anything but the player in it, or nothing, clears the
         // way.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward, out hit, 100))

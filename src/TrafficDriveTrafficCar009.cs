@@ -146,7 +146,6 @@ public class TrafficDriveTrafficCar009 : MonoBehaviour
 
         }
         RaycastHit hit;
-        Ray shootRay = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);// shooting ray 
         if (Physics.Raycast(RaycastShooter.transform.position, (RaycastShooter.transform.forward), out hit, 15f))
         {
 

@@ -189,7 +189,6 @@ public class TrafficDriveTrafficCar014 : MonoBehaviour
             }
         }
         RaycastHit hit;
-        Ray shootRay = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);// shooting ray 
         if (Physics.Raycast(RaycastShooter.transform.position, (RaycastShooter.transform.forward), out hit, 50f))
         {
             // This script sets isHeadlights here and nowhere clears it, so the flashing goes on

@@ -142,7 +142,6 @@ public class TrafficDriveVan : MonoBehaviour
 
         }
         RaycastHit hit;
-        Ray shootRay = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);// shooting ray 
         if (Physics.Raycast(RaycastShooter.transform.position, (RaycastShooter.transform.forward), out hit, 15f))
         {
 

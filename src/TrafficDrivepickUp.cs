@@ -145,7 +145,6 @@ public class TrafficDrivepickUp : MonoBehaviour
 
         }
         RaycastHit hit;
-        Ray shootRay = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);// shooting ray 
         if (Physics.Raycast(RaycastShooter.transform.position, (RaycastShooter.transform.forward), out hit, 15f))
         {
 

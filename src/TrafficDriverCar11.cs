@@ -196,7 +196,6 @@ public class TrafficDriverCar11 : MonoBehaviour
             }
         }
         RaycastHit hit;
-        Ray shootRay = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);// shooting ray 
         if (Physics.Raycast(RaycastShooter.transform.position, (RaycastShooter.transform.forward), out hit, 100f))
         {
             // The car stops whenever the player is within 100 units ahead; nothing in this script

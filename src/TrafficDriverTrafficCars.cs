@@ -105,7 +105,6 @@ public class TrafficDriverTrafficCars : MonoBehaviour {
                 }
             }
 		}
-        Ray shootRay = new Ray(RaycastShooter.transform.position, RaycastShooter.transform.forward);
         RaycastHit shootHit;
         // Looks 15 units ahead. Seeing the player stops both forward motion and lane changes.
         if (Physics.Raycast(RaycastShooter.transform.position, RaycastShooter.transform.forward , out shootHit,15))
