@@ -40,7 +40,7 @@ public class InstantiateEnvironment : MonoBehaviour {
 				// Each scenery has its own prefab, offset, rotation and length; other selection
 				// values spawn nothing.
 				if (EnvironmentSelection.SelectedEnvironment == 1) {
-					GameObject ground =  Instantiate (environment, new Vector3 (-0.19f, -0.14f, 2310.98f * InstanTimesss), Quaternion.Euler (new Vector3 (0, 180, 0)))as GameObject;
+					Instantiate (environment, new Vector3 (-0.19f, -0.14f, 2310.98f * InstanTimesss), Quaternion.Euler (new Vector3 (0, 180, 0)));
 
 				}
 
@@ -48,13 +48,13 @@ public class InstantiateEnvironment : MonoBehaviour {
 
 				if (EnvironmentSelection.SelectedEnvironment == 2) {
 
-					GameObject ground1 =  Instantiate (environment1, new Vector3 (-28.79994f, 16.38502f, 2315*InstanTimesss), Quaternion.Euler (new Vector3 (-90, 180, 0)))as GameObject;
+					GameObject ground1 =  Instantiate (environment1, new Vector3 (-28.79994f, 16.38502f, 2315*InstanTimesss), Quaternion.Euler (new Vector3 (-90, 180, 0)));
 					ground1.transform.localScale = new Vector3(0.595f,0.625f,0.66027f);
 				}
 
 				if(EnvironmentSelection.SelectedEnvironment == 3){
 
-					GameObject ground2 =  Instantiate (environment2, new Vector3 (17f, 1.098f, 2044.93f*InstanTimesss), Quaternion.Euler (new Vector3 (0, -2.34f, 0)))as GameObject;
+					Instantiate (environment2, new Vector3 (17f, 1.098f, 2044.93f*InstanTimesss), Quaternion.Euler (new Vector3 (0, -2.34f, 0)));
 
 
 
