@@ -120,7 +120,7 @@ public class TimeForLevel : MonoBehaviour
 
             // The label keeps its last positive value after time runs out or the level fails. It
             // shows one decimal, so 12.34 displays as "12.3".
-            if (timer > 0 && playerBIKEControl.isLevelFailed != true && playerBIKEControl.isLevelFailed != true)
+            if (timer > 0 && playerBIKEControl.isLevelFailed != true)
             {
                 this.TimerText.text = Math.Round(timer, 1).ToString();
             }
