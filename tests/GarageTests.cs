@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 7 to 10: the garage, its car, paint, wheel and upgrade shops.</summary>
+/// <summary>The garage: its cars and its paint, wheel and upgrade shops.</summary>
 public class GarageTests
 {
     static void ToGarage(int cash = 0)

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 1 to 6 and 11 to 13: the menu scene.</summary>
+/// <summary>The menu scene: its panels, sound, modes, level and endless setup, store links, purchase window and ads.</summary>
 public class MenuTests
 {
     [Fact]

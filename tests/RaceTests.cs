@@ -5,7 +5,7 @@ using UnityStandardAssets.ImageEffects;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 14 to 23: the race scene.</summary>
+/// <summary>The race scene: driving, traffic, scenery, missions, the win and fail screens, pause and small effects.</summary>
 public class RaceTests
 {
     static float Speed => Get<playerBIKEControl>("Player").carSpeed;
