@@ -196,7 +196,6 @@ namespace UnityEngine
         public const float Deg2Rad = (float)(Math.PI / 180.0);
 
         public static int FloorToInt(float f) => (int)Math.Floor(f);
-        public static int RoundToInt(float f) => (int)Math.Round(f);
         public static float Min(float a, float b) => a < b ? a : b;
         public static int Min(int a, int b) => a < b ? a : b;
         public static float Max(float a, float b) => a > b ? a : b;
